@@ -1,0 +1,324 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Telerik.WinControls.UI;
+
+namespace BelraRel
+{
+    public static class Expression
+    {
+        public static readonly string _Resolver = AppDomain.CurrentDomain.BaseDirectory;
+        internal static readonly string param = Assembly.GetExecutingAssembly().GetCustomAttribute<AssemblyTitleAttribute>().Title;
+        internal static readonly Version _Status = Assembly.GetExecutingAssembly().GetName().Version;
+        internal static readonly string _Helper = param + " " + Listener.SetupExpression(_Status);
+        public static readonly string m_Worker = System.IO.Path.Combine(_Resolver, "bin");
+        public static readonly string _Rules = System.IO.Path.Combine(m_Worker, "tps2rin.exe");
+        public static readonly string _Task = "Düşey (Vertical)";
+        public static readonly string error = "Eğik (Slant)";
+        /// <summary>
+        /// Theme names; _Collection matches the default value of Settings.Theme.
+        /// </summary>
+        public static readonly string _Collection = "Fluent";
+        public static readonly string predicate = "FluentDark";
+        public static readonly string _Identifier = "https://updates.example/rinexconverter/update.json";
+    }
+    public class Product : Telerik.WinControls.RadMessageLocalizationProvider
+    {
+        public override string GetLocalizedString(string id)
+        {
+            switch (id)
+            {
+                case "OK": return "Tamam";
+                case "Yes": return "Evet";
+                case "No": return "Hayır";
+                // Any other button text falls back to Telerik's default strings.
+                default: return base.GetLocalizedString(id);
+            }
+        }
+    }
+    public static class Listener
+    {
+        public static string[] ComputeExpression(this string text, string[] separators) => text.Split(separators, StringSplitOptions.RemoveEmptyEntries);
+        public static string[] ManageExpression(this string text) => text.ComputeExpression(new string[] { " " });
+        public static void SetExpression(this System.Text.StringBuilder builder, string value) => builder.Append(value + " ");
+        public static string PostExpression(this double value, int decimals) => value.ToString(string.Format("F{0}", decimals), System.Globalization.CultureInfo.InvariantCulture);
+        /// <summary>
+        /// Relative comparison: values count as equal when they differ by less than one millionth
+        /// of the larger magnitude, e.g. 1000.0 and 1000.0009 match; the 4E-323 floor keeps values
+        /// near zero from needing an exact match.
+        /// </summary>
+        public static bool CancelExpression(this double value, double other) => Math.Abs(other - value) < Math.Max(1E-06 * Math.Max(Math.Abs(value), Math.Abs(other)), 4E-323);
+        public static string SetupExpression(this Version version) => "v" + version.ToString().Substring(0, version.ToString().IndexOf('.', 3));
+    }
+    public class Server
+    {
+        public static Telerik.WinControls.UI.Map.RectangleG FindExpression(Telerik.WinControls.UI.MapPin pin)
+        {
+            // The ±9999 starting corners lie outside any latitude or longitude, so the first
+            // Max/Min takes the pin's coordinates and the result is a zero-size rectangle at the
+            // pin.
+            Telerik.WinControls.UI.Map.PointG max = new Telerik.WinControls.UI.Map.PointG(-9999, -9999), min = new Telerik.WinControls.UI.Map.PointG(9999, 9999);
+            max = new Telerik.WinControls.UI.Map.PointG(Math.Max(max.Latitude, pin.Location.Latitude), Math.Max(max.Longitude, pin.Location.Longitude));
+            min = new Telerik.WinControls.UI.Map.PointG(Math.Min(min.Latitude, pin.Location.Latitude), Math.Min(min.Longitude, pin.Location.Longitude));
+            // RectangleG takes north, west, south, east in that order.
+            return new Telerik.WinControls.UI.Map.RectangleG(max.Latitude, min.Longitude, min.Latitude, max.Longitude);
+        }
+        public static void RegisterExpression(RadMenuItem checkedItem)
+        {
+            checkedItem.IsChecked = true;
+            // Unchecks every other menu item in the same drop-down so only the chosen one stays
+            // checked; entries that are not RadMenuItem are skipped.
+            foreach (RadMenuItem menuItem in
+                ((from object item in ((RadDropDownMenu)checkedItem.OwnerControl).Items
+                  select new { item, ltoolStripMenuItem = item as RadMenuItem }).Where(x => x.ltoolStripMenuItem != null).Where(x => !x.item.Equals(checkedItem)).Select(x => x.ltoolStripMenuItem)))
+            {
+                menuItem.IsChecked = false;
+            }
+        }
+        public static System.Collections.Generic.List<ErrorResolver> GetExpression()
+        {
+            string[] lines = Properties.Resources.ant_info.ComputeExpression(new string[] { Environment.NewLine });
+            System.Collections.Generic.List<ErrorResolver> antennas = new System.Collections.Generic.List<ErrorResolver>();
+            foreach (string line in lines)
+            {
+                string[] parts = line.Split(';');
+                antennas.Add(new ErrorResolver(parts[0], parts[1], parts[2], Convert.ToDouble(parts[3]), Convert.ToDouble(parts[4]), Convert.ToDouble(parts[5])));
+            }
+            return antennas;
+        }
+        public static void CloneExpression(IWin32Window owner, string message) => Telerik.WinControls.RadMessageBox.Show(owner, message, "Bilgi", MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
+        public static DialogResult ResetExpression(IWin32Window owner, string message) => CallExpression(owner, message, "Soru");
+        public static DialogResult CallExpression(IWin32Window owner, string message, string caption) => Telerik.WinControls.RadMessageBox.Show(owner, message, caption, MessageBoxButtons.YesNo, Telerik.WinControls.RadMessageIcon.Info);
+        public static void InstantiateExpression(string path, bool openFolder = false)
+        {
+            var arguments = new System.Text.StringBuilder();
+            if (!openFolder)
+            {
+                // With /select Explorer opens the parent folder and highlights the item; without
+                // it the path itself is opened.
+                arguments.Append("/e, /select, ");
+            }
+            arguments.Append("\"" + path + "\"");
+            Process.Start("explorer.exe", arguments.ToString());
+        }
+    }
+    public class Mock : Telerik.WinControls.UI.MapPin
+    {
+        /// <summary>
+        /// Static, so one switch shows or hides the labels of every pin at once.
+        /// </summary>
+        private static bool showLabels;
+        private Telerik.WinControls.UI.Map.PointL pixelLocation;
+        private Telerik.WinControls.UI.Map.RectangleL labelBounds;
+        public static bool ChangeExpression() => showLabels;
+        public static void ViewExpression(bool value) => showLabels = value;
+        public Mock(Telerik.WinControls.UI.Map.PointG location) : base(location) { }
+        public override void Paint(Telerik.WinControls.Paint.IGraphics graphics, Telerik.WinControls.UI.IMapViewport viewport)
+        {
+            base.Paint(graphics, viewport);
+            object state = graphics.SaveState();
+            graphics.TranslateTransform((float)labelBounds.X, (float)labelBounds.Y);
+            long mapSize = Telerik.WinControls.UI.MapTileSystemHelper.MapSize(viewport.ZoomLevel);
+            // Draws the label once per horizontal world copy, each shifted by the full map width
+            // in pixels at the current zoom.
+            for (int i = 0; i <= viewport.NumberOfWraparounds - 1; i++)
+            {
+                System.Drawing.StringFormat format = new System.Drawing.StringFormat()
+                {
+                    Alignment = Telerik.WinControls.TelerikAlignHelper.TranslateAlignment(System.Drawing.ContentAlignment.MiddleLeft),
+                    LineAlignment = Telerik.WinControls.TelerikAlignHelper.TranslateLineAlignment(System.Drawing.ContentAlignment.MiddleLeft),
+                };
+                graphics.DrawString(Mock.ChangeExpression() ? ToolTipText : string.Empty, new System.Drawing.Rectangle(i * Convert.ToInt32(mapSize), 0, Convert.ToInt32(labelBounds.Width), Convert.ToInt32(labelBounds.Height)), Font, ForeColor, format, System.Windows.Forms.Orientation.Horizontal, false);
+            }
+            // Restores the smoothing mode that base.Paint may have changed before the saved state
+            // is put back.
+            graphics.RestoreSmoothingMode();
+            graphics.RestoreState(state);
+        }
+        public override void ViewportChanged(Telerik.WinControls.UI.IMapViewport viewport, Telerik.WinControls.UI.ViewportChangeAction action)
+        {
+            base.ViewportChanged(viewport, action);
+            if ((action & Telerik.WinControls.UI.ViewportChangeAction.Zoom) != 0)
+            {
+                // The pixel position depends only on zoom, so it is recomputed only when the zoom
+                // changes.
+                pixelLocation = Telerik.WinControls.UI.MapTileSystemHelper.LatLongToPixelXY(Location, viewport.ZoomLevel);
+            }
+            System.Drawing.SizeF size = Telerik.WinControls.Paint.RadGdiGraphics.MeasurementGraphics.MeasureString(Mock.ChangeExpression() ? ToolTipText : string.Empty, Font);
+            if ((action & Telerik.WinControls.UI.ViewportChangeAction.Pan) != 0)
+            {
+                // Places the label centred horizontally above the pin point; the extra 100 px
+                // widens the box so text is not clipped.
+                labelBounds = new Telerik.WinControls.UI.Map.RectangleL((long)(pixelLocation.X - size.Width / 2d), (long)(pixelLocation.Y - size.Height), (long)(size.Width + 100), (long)(size.Height));
+            }
+        }
+    }
+    public static class Policy {
+        /// <summary>
+        /// The returned task completes only after the Exited handler has seen the start time and
+        /// the end of both output streams, so the Repository always holds the complete stdout and
+        /// stderr.
+        /// </summary>
+        public static async System.Threading.Tasks.Task<Repository> ConnectExpression(ProcessStartInfo processStartInfo, System.Collections.Generic.List<string> standardOutput, System.Collections.Generic.List<string> standardError, System.Threading.CancellationToken cancellationToken)
+        {
+            processStartInfo.UseShellExecute = false;
+            processStartInfo.RedirectStandardOutput = true;
+            processStartInfo.RedirectStandardError = true;
+            var completion = new System.Threading.Tasks.TaskCompletionSource<Repository>();
+            var process = new Process() { StartInfo = processStartInfo, EnableRaisingEvents = true };
+            var outputCompletion = new System.Threading.Tasks.TaskCompletionSource<string[]>();
+            process.OutputDataReceived += (sender, args) =>
+            {
+                // A null Data value marks the end of the stream; the line list is copied to an
+                // array only at that point.
+                if (args.Data != null) { standardOutput.Add(args.Data); }
+                else
+                {
+                    outputCompletion.SetResult(standardOutput.ToArray());
+                }
+            };
+            var errorCompletion = new System.Threading.Tasks.TaskCompletionSource<string[]>();
+            process.ErrorDataReceived += (sender, args) =>
+            {
+                if (args.Data != null) { standardError.Add(args.Data); }
+                else
+                {
+                    errorCompletion.SetResult(standardError.ToArray());
+                }
+            };
+            var startTimeCompletion = new System.Threading.Tasks.TaskCompletionSource<System.DateTime>();
+            // Exited can fire before the last redirected lines arrive, so the handler waits for
+            // the null end-of-stream markers before building the result.
+            process.Exited += async delegate
+            {
+                var result = completion;
+                var exitedProcess = process;
+                System.DateTime startTime = await startTimeCompletion.Task.ConfigureAwait(false);
+                string[] output = await outputCompletion.Task.ConfigureAwait(false);
+                string[] errors = await errorCompletion.Task.ConfigureAwait(false);
+                result.TrySetResult(new Repository(exitedProcess, startTime, output, errors));
+            };
+            // On cancellation the task is cancelled at once and the process is killed if it is
+            // still running; Kill throws InvalidOperationException when the process ends between
+            // the check and the call, and that case is ignored.
+            var registration = cancellationToken.Register(() =>
+            {
+                completion.TrySetCanceled();
+                try
+                {
+                    if (!process.HasExited) process.Kill();
+                }
+                catch (InvalidOperationException)
+                {
+                }
+            });
+            try
+            {
+                // Checked before Start so an already-cancelled token never launches the process.
+                cancellationToken.ThrowIfCancellationRequested();
+                var startTime = DateTime.Now;
+                // When Start returns false, startTimeCompletion is never set, but the task still
+                // ends with the exception set here.
+                if (!process.Start()) completion.TrySetException(new InvalidOperationException("Failed to start process"));
+                else
+                {
+                    // Reading StartTime can throw, for example after the process has already
+                    // exited, so the time taken just before Start is kept as a fallback.
+                    try
+                    {
+                        startTime = process.StartTime;
+                    }
+                    catch (Exception)
+                    {
+                    }
+                    // Set before reading begins so the Exited handler never waits on a start time
+                    // that will not come.
+                    startTimeCompletion.SetResult(startTime);
+                    process.BeginOutputReadLine();
+                    process.BeginErrorReadLine();
+                }
+                return await completion.Task.ConfigureAwait(false);
+            }
+            finally
+            {
+                // Removes the cancellation callback so a later cancel cannot kill or cancel a
+                // finished run.
+                registration.Dispose();
+            }
+        }
+        public static System.Threading.Tasks.Task<Repository> FillExpression(string fileName) => OrderExpression(new System.Diagnostics.ProcessStartInfo(fileName));
+        public static System.Threading.Tasks.Task<Repository> AwakeExpression(string fileName, System.Threading.CancellationToken cancellationToken) => DefineExpression(new System.Diagnostics.ProcessStartInfo(fileName), cancellationToken);
+        public static System.Threading.Tasks.Task<Repository> IncludeExpression(string fileName, string arguments) => OrderExpression(new System.Diagnostics.ProcessStartInfo(fileName, arguments));
+        public static System.Threading.Tasks.Task<Repository> LoginExpression(string fileName, string arguments, System.Threading.CancellationToken cancellationToken) => DefineExpression(new System.Diagnostics.ProcessStartInfo(fileName, arguments), cancellationToken);
+        public static System.Threading.Tasks.Task<Repository> OrderExpression(System.Diagnostics.ProcessStartInfo processStartInfo) => DefineExpression(processStartInfo, System.Threading.CancellationToken.None);
+        public static System.Threading.Tasks.Task<Repository> DefineExpression(System.Diagnostics.ProcessStartInfo processStartInfo, System.Threading.CancellationToken cancellationToken) => ConnectExpression(processStartInfo, new System.Collections.Generic.List<string>(), new System.Collections.Generic.List<string>(), cancellationToken);
+    }
+    public sealed class Repository : IDisposable {
+        private readonly System.Diagnostics.Process process;
+        private readonly int exitCode;
+        private readonly System.TimeSpan runTime;
+        private readonly string[] standardOutput;
+        private readonly string[] standardError;
+        /// <summary>
+        /// Reads ExitCode and ExitTime at once, so it must only be built after the process has
+        /// exited.
+        /// </summary>
+        public Repository(System.Diagnostics.Process process, System.DateTime startTime, string[] standardOutput, string[] standardError)
+        {
+            this.process = process;
+            exitCode = process.ExitCode;
+            runTime = process.ExitTime - startTime;
+            this.standardOutput = standardOutput;
+            this.standardError = standardError;
+        }
+        public Process UpdateExpression() => process;
+        public int SelectExpression() => exitCode;
+        public System.TimeSpan SearchExpression() => runTime;
+        public string[] QueryExpression() => standardOutput;
+        public string[] DeleteExpression() => standardError;
+        /// <summary>
+        /// Disposing releases the wrapped Process; UpdateExpression returns that same object, which
+        /// must not be used afterwards.
+        /// </summary>
+        public void Dispose() => UpdateExpression().Dispose();
+    }
+    internal static class Config
+    {
+        [STAThread]
+        static void Main()
+        {
+            SetCulture();
+            EnableTls();
+            // Must come before any RadMessageBox is shown so the OK, Yes and No buttons use the
+            // Turkish text from Product.
+            SetLocalization();
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new Test());
+        }
+        static void SetCulture()
+        {
+            var culture = new System.Globalization.CultureInfo("tr-TR");
+            // tr-TR uses ',' as its decimal separator; swapping it to '.' keeps number parsing and
+            // formatting in line with the '.'-separated values in the data, while other Turkish
+            // formatting is kept.
+            if (culture.NumberFormat.NumberDecimalSeparator != ".")
+            {
+                culture.NumberFormat.NumberDecimalSeparator = ".";
+                culture.NumberFormat.NumberGroupSeparator = ",";
+                // Applied as the default for all new threads, including threads that read process
+                // output.
+                System.Globalization.CultureInfo.DefaultThreadCurrentCulture = culture;
+                System.Globalization.CultureInfo.DefaultThreadCurrentUICulture = culture;
+            }
+        }
+        static void SetLocalization() => Telerik.WinControls.Localization.LocalizationProvider<Telerik.WinControls.RadMessageLocalizationProvider>.CurrentProvider = new Product();
+        /// <summary>
+        /// Adds TLS 1.1 and 1.2 to the enabled protocols for HTTPS requests; the catch covers
+        /// runtimes that do not accept these values.
+        /// </summary>
+        static void EnableTls() { try { System.Net.ServicePointManager.SecurityProtocol |= System.Net.SecurityProtocolType.Tls11 | System.Net.SecurityProtocolType.Tls12; } catch { }; }
+    }
+}

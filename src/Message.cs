@@ -1,0 +1,63 @@
+using System;
+
+namespace BelraRel
+{
+    public class Message : ICloneable
+    {
+        public int Id { get; set; }
+
+        public string PointName { get; set; }
+
+        public string PointGeo { get; set; }
+
+        public string AntennaType { get; set; }
+
+        public double AntennaHeight { get; set; }
+
+        public string AntennaHeightMethod { get; set; }
+
+        public DateTime? StartTime { get; set; }
+
+        public DateTime? StopTime { get; set; }
+
+        /// <summary>
+        /// Days are not part of the format, so a 25 h 30 min session shows as 01:30:00. Empty until
+        /// both times are set.
+        /// </summary>
+        public string Duration { get => (StartTime!=null&&StopTime!=null)?((TimeSpan)(StopTime - StartTime)).ToString(@"hh\:mm\:ss"):string.Empty; }
+
+
+        public string Interval { get; set; }
+
+        public string GpsId { get; set; }
+
+        public string GpsSerialNumber { get; set; }
+
+        public string TpsPath { get; set; }
+
+        public string Exclude { get; set; }
+
+        public string Init { get; set; }
+
+        public double Cancel { get; set; }
+
+        public string Define { get; set; }
+
+        public string Register { get; set; }
+
+        
+
+
+        /// <summary>
+        /// Shallow copy, but every member is a value type or an immutable string, so the clone
+        /// shares no mutable state.
+        /// </summary>
+        public object Clone()
+        {
+            return this.MemberwiseClone();
+        }
+
+     
+
+    }
+}
