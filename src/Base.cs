@@ -35,7 +35,7 @@ namespace BelraRel
         /// </summary>
         private readonly Random random = new Random();
 
-        private List<System> antennas = Params.ComputeCandidate();
+        private List<ErrorResolver> antennas = Params.ComputeCandidate();
 
         private List<Message> rawFiles = new List<Message>();
         private List<Message> mergeFiles = new List<Message>();
@@ -111,12 +111,12 @@ namespace BelraRel
 
         #region System Registry
 
-        public List<System> RegisterSystem()
+        public List<ErrorResolver> RegisterSystem()
         {
             return antennas;
         }
 
-        public void PushSystem(List<System> param)
+        public void PushSystem(List<ErrorResolver> param)
         {
             antennas = param;
         }
@@ -230,11 +230,11 @@ namespace BelraRel
 
                 // Edited fields are reset through these calls before entering the merge list, as
                 // the warning label on the raw-data page tells the user.
-                tpsFile.PointName = tpsFile.ExcludeCandidate();
-                tpsFile.AntennaType = tpsFile.InterruptCandidate();
-                tpsFile.AntennaHeight = tpsFile.CancelCandidate();
-                tpsFile.AntennaHeightMethod = tpsFile.DefineCandidate();
-                tpsFile.Interval = tpsFile.RegisterCandidate();
+                tpsFile.PointName = tpsFile.Exclude;
+                tpsFile.AntennaType = tpsFile.Init;
+                tpsFile.AntennaHeight = tpsFile.Cancel;
+                tpsFile.AntennaHeightMethod = tpsFile.Define;
+                tpsFile.Interval = tpsFile.Register;
 
                 FillCandidate().Add(tpsFile);
             }
@@ -288,7 +288,7 @@ namespace BelraRel
             Params.SearchCandidate(control);
 
             // Any menu item whose name contains "Dark" selects the dark theme.
-            ThemeResolutionService.ApplicationThemeName = control.Name.Contains("Dark") ? Setter._Stub : Setter.observer;
+            ThemeResolutionService.ApplicationThemeName = control.Name.Contains("Dark") ? Expression.predicate : Expression._Collection;
         }
 
         private void About_Click(object sender, EventArgs e)
@@ -600,7 +600,7 @@ namespace BelraRel
 
         private Message ReadTpsFile(string path)
         {
-            var inf = new ProcessStartInfo(Setter._Value)
+            var inf = new ProcessStartInfo(Expression._Rules)
             {
                 CreateNoWindow = true,
                 UseShellExecute = false,
@@ -617,20 +617,20 @@ namespace BelraRel
                 Id = -1,
                 PointName = Path.GetFileNameWithoutExtension(path),
                 TpsPath = Path.GetFullPath(path),
-                AntennaHeightMethod = Setter.helper
+                AntennaHeightMethod = Expression._Task
             };
 
             // The file name and default height method are registered first. Later preview lines
             // overwrite them when present.
-            tps_file.ResetCandidate(tps_file.PointName);
-            tps_file.AssetCandidate(tps_file.AntennaHeightMethod);
+            tps_file.Exclude = tps_file.PointName;
+            tps_file.Define = tps_file.AntennaHeightMethod;
 
             foreach (var tpsRow in processor.FlushCandidate())
             {
                 if (tpsRow.StartsWith("SITE: "))
                 {
                     var siteName = tpsRow.Replace("SITE: ", string.Empty);
-                    tps_file.ResetCandidate(siteName);
+                    tps_file.Exclude = siteName;
                     tps_file.PointName = siteName;
                     continue;
                 }
@@ -643,7 +643,7 @@ namespace BelraRel
                     var system = RegisterSystem().FirstOrDefault(x => string.Equals(x.FullName, tpsRow.Replace("ANTENNA: ", string.Empty)));
                     if (system != null)
                     {
-                        tps_file.InitCandidate(system.FullName);
+                        tps_file.Init = system.FullName;
                         tps_file.AntennaType = system.FullName;
                     }
                     continue;
@@ -672,7 +672,7 @@ namespace BelraRel
                     // The interval is truncated to whole seconds, so "1.0" gives "1" and "0.5"
                     // gives "0".
                     var interval = ((int)Convert.ToDouble(tpsRow.Replace("INTERVAL: ", string.Empty))).ToString();
-                    tps_file.PushCandidate(interval);
+                    tps_file.Register = interval;
                     tps_file.Interval = interval;
                 }
             }
@@ -695,13 +695,13 @@ namespace BelraRel
                         if (match.Success)
                         {
                             var height = Convert.ToDouble(match.Groups[1].Value);
-                            tps_file.MoveCandidate(height);
+                            tps_file.Cancel = height;
                             tps_file.AntennaHeight = height;
 
                             // "ANTENNA_IS_NOT_SLANT" does not contain "ANTENNA_IS_SLANT", so this
                             // test tells the two markers apart.
-                            var heightMethod = line.Contains("ANTENNA_IS_SLANT") ? Setter.server : Setter.helper;
-                            tps_file.AssetCandidate(heightMethod);
+                            var heightMethod = line.Contains("ANTENNA_IS_SLANT") ? Expression.error : Expression._Task;
+                            tps_file.Define = heightMethod;
                             tps_file.AntennaHeightMethod = heightMethod;
                         }
                     }
@@ -750,7 +750,7 @@ namespace BelraRel
                 if (tpsFile.PointGeo == null)
                     continue;
 
-                var coordinates = Initializer.DestroySystem(tpsFile.PointGeo);
+                var coordinates = Listener.ManageExpression(tpsFile.PointGeo);
                 // At least two coordinate parts are needed to place a pin. Files without a
                 // position appear in the grid but not on the map.
                 if (coordinates.Length <= 1)
@@ -880,34 +880,34 @@ namespace BelraRel
             var message = files[0];
             var builder = new StringBuilder();
 
-            Initializer.LoginSystem(builder, $"-v {dropDownListRinexVersion.SelectedItem}");
+            Listener.SetExpression(builder, $"-v {dropDownListRinexVersion.SelectedItem}");
 
             if (checkBoxGenerateCompactRinex.IsChecked)
             {
-                Initializer.LoginSystem(builder, "-c");
+                Listener.SetExpression(builder, "-c");
             }
 
-            Initializer.LoginSystem(builder, "--no-cnav");
+            Listener.SetExpression(builder, "--no-cnav");
             // Double quotes are stripped from the point name so it can't break the quoted
             // argument.
-            Initializer.LoginSystem(builder, "-M \"" + message.PointName?.Replace("\"", string.Empty) + "\"");
-            Initializer.LoginSystem(builder, "-A \"" + message.AntennaType + "\"");
-            Initializer.LoginSystem(builder, "-I " + message.Interval);
-            Initializer.LoginSystem(builder, "-i");
+            Listener.SetExpression(builder, "-M \"" + message.PointName?.Replace("\"", string.Empty) + "\"");
+            Listener.SetExpression(builder, "-A \"" + message.AntennaType + "\"");
+            Listener.SetExpression(builder, "-I " + message.Interval);
+            Listener.SetExpression(builder, "-i");
 
             foreach (var tpsFile in files)
             {
-                Initializer.LoginSystem(builder, "\"" + tpsFile.TpsPath + "\"");
+                Listener.SetExpression(builder, "\"" + tpsFile.TpsPath + "\"");
             }
 
-            Initializer.LoginSystem(builder, "-o \"" + outputFolder + "\"");
+            Listener.SetExpression(builder, "-o \"" + outputFolder + "\"");
 
             if (merge)
             {
                 builder.Append("--merge");
             }
 
-            var inf = new ProcessStartInfo(Setter._Value)
+            var inf = new ProcessStartInfo(Expression._Rules)
             {
                 CreateNoWindow = true,
                 UseShellExecute = false,
@@ -936,11 +936,11 @@ namespace BelraRel
 
             var height = file.AntennaHeight;
 
-            if (file.AntennaHeightMethod == Setter.server)
+            if (file.AntennaHeightMethod == Expression.error)
             {
-                var vertical = system.CreateSystem();
-                var horizontal = system.OrderSystem();
-                var measured = system.GetSystem();
+                var vertical = system.FlushResolver();
+                var horizontal = system.CalcResolver();
+                var measured = system.CompareResolver();
 
                 // Turns a slant reading into a vertical height. The two antenna values from the
                 // matching entry are subtracted by Pythagoras and the offsets are added. For
@@ -950,8 +950,8 @@ namespace BelraRel
             }
 
             // If the slant is shorter than the vertical term, the square root is NaN. In that case
-            // 0 is written instead, rounded to 4 decimals through Initializer.PostSystem.
-            WriteAntennaHeight(rinexPath, Initializer.PostSystem(double.IsNaN(height) ? 0 : height, 4));
+            // 0 is written instead, rounded to 4 decimals through Listener.PostExpression.
+            WriteAntennaHeight(rinexPath, Listener.PostExpression(double.IsNaN(height) ? 0 : height, 4));
         }
         
         private void WriteAntennaHeight(string rinexPath, string height)
@@ -1070,9 +1070,9 @@ namespace BelraRel
             var selectedTheme = Settings.Default.Theme;
 
             // An unknown saved theme falls back to the light theme.
-            if (selectedTheme != Setter.observer && selectedTheme != Setter._Stub)
+            if (selectedTheme != Expression._Collection && selectedTheme != Expression.predicate)
             {
-                selectedTheme = Setter.observer;
+                selectedTheme = Expression._Collection;
             }
 
             ThemeResolutionService.ApplicationThemeName = selectedTheme;
@@ -1090,7 +1090,7 @@ namespace BelraRel
             ((GridViewComboBoxColumn)v.Columns["AntennaType"]).DataSource = RegisterSystem();
             ((GridViewComboBoxColumn)v.Columns["AntennaType"]).ValueMember = "FullName";
             ((GridViewComboBoxColumn)v.Columns["AntennaType"]).DisplayMember = "DisplayName";
-            ((GridViewComboBoxColumn)v.Columns["AntennaHeightMethod"]).DataSource = new[] { Setter.helper, Setter.server };
+            ((GridViewComboBoxColumn)v.Columns["AntennaHeightMethod"]).DataSource = new[] { Expression._Task, Expression.error };
             ((GridViewComboBoxColumn)v.Columns["Interval"]).DataSource = new[] { "1", "5", "10", "15", "30", "60" };
         }
         
@@ -1117,7 +1117,7 @@ namespace BelraRel
             {
                 var selectedTheme = ThemeResolutionService.ApplicationThemeName;
 
-                if (selectedTheme == Setter._Stub)
+                if (selectedTheme == Expression.predicate)
                 {
                     labelMergeWarningMessage.ForeColor = Color.White;
                     Params.SearchCandidate(menuItemFluentDarkTheme);

@@ -16,7 +16,8 @@ namespace BelraRel
         static Observer()
         {
             DispatcherResolver.CancelCandidate();
-            Observer.m_UpdateUrl = Expression._Identifier;
+            // The config file's UpdateUrl setting, when given, points the check at another server.
+            Observer.m_UpdateUrl = System.Configuration.ConfigurationManager.AppSettings["UpdateUrl"] ?? Expression._Identifier;
             Observer.m_ApplicationVersion = Expression._Status;
         }
 

@@ -39,18 +39,18 @@ namespace BelraRel
             }
         }
 
-        public static List<System> ComputeCandidate()
+        public static List<ErrorResolver> ComputeCandidate()
         {
             // Each line of the bundled resource is one record; a blank line will fail the index or
             // conversion below.
-            string[] @as = Initializer.ChangeSystem(Properties.Resources.ant_info, new[] { global::System.Environment.NewLine });
-            List<System> e = new List<System>();
+            string[] @as = Listener.ComputeExpression(Properties.Resources.ant_info, new[] { global::System.Environment.NewLine });
+            List<ErrorResolver> e = new List<ErrorResolver>();
             foreach (string bu in @as)
             {
                 // Expects at least six semicolon-separated fields; fields three to five are parsed
                 // as doubles using the current culture.
                 string[] x = bu.Split(';');
-                e.Add(new System(x[0], x[1], x[2],
+                e.Add(new ErrorResolver(x[0], x[1], x[2],
                     global::System.Convert.ToDouble(x[3]),
                     global::System.Convert.ToDouble(x[4]),
                     global::System.Convert.ToDouble(x[5])));

@@ -27,7 +27,7 @@ namespace BelraRel
                 System.Globalization.CultureInfo.DefaultThreadCurrentUICulture = cultureInfo;
             }
             // Set before any form is created so that message dialogs use the English texts.
-            LocalizationProvider<RadMessageLocalizationProvider>.CurrentProvider = new ProvideMessageLocalization_EN();
+            LocalizationProvider<RadMessageLocalizationProvider>.CurrentProvider = new RadMessageLocalizationProvider();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new Base());

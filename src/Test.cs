@@ -159,6 +159,19 @@ namespace BelraRel
                 //ignored
             }
 
+            try
+            {
+                // A newer version is offered at start when the About box's setting is on; an
+                // up-to-date or unreachable server shows nothing.
+                if (Properties.Settings.Default.CheckUpdatesAtStartup)
+                {
+                    Observer.PatchExpression(this, await Observer.AssetExpression());
+                }
+            }
+            catch
+            {
+                //ignored
+            }
         }
         private async void ConvertSelectedFilesClick(object sender, EventArgs e)
         {
