@@ -19,6 +19,8 @@ namespace BelraRel.Tests
     public static class Ui
     {
         private static Control marshal;
+        /// <summary>How often the program has ended the UI thread's message loop (Application.Exit).</summary>
+        public static volatile int Exits;
         public static readonly string DataFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
 
         static Ui()
@@ -28,6 +30,7 @@ namespace BelraRel.Tests
             {
                 config.GetMethod(step, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             }
+            Observer.ForgotExpression("http://127.0.0.1:9/");
             var ready = new ManualResetEventSlim();
             Control created = null;
             var thread = new Thread(() =>
@@ -35,7 +38,11 @@ namespace BelraRel.Tests
                 created = new Control();
                 created.CreateControl();
                 ready.Set();
-                Application.Run();
+                while (true)
+                {
+                    Application.Run();
+                    Exits++;
+                }
             }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
