@@ -43,8 +43,6 @@ namespace Telerik.WinControls.UI.Map
         public double South { get; set; }
         public double East { get; set; }
 
-        public PointG NorthWest => new PointG(North, West);
-        public PointG SouthEast => new PointG(South, East);
         public PointG Center => new PointG((North + South) / 2d, (West + East) / 2d);
 
         public override string ToString() =>
@@ -86,13 +84,6 @@ namespace Telerik.WinControls.UI.Map
         public long Y { get; set; }
         public long Width { get; set; }
         public long Height { get; set; }
-
-        public long Left => X;
-        public long Top => Y;
-        public long Right => X + Width;
-        public long Bottom => Y + Height;
-
-        public bool Contains(PointL point) => point.X >= X && point.X < Right && point.Y >= Y && point.Y < Bottom;
 
         public override string ToString() => "{X=" + X + ", Y=" + Y + ", Width=" + Width + ", Height=" + Height + "}";
     }
