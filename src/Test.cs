@@ -801,11 +801,10 @@ namespace BelraRel
         }
 
         /// <summary>
-        /// method runs on a thread-pool thread through Task.Run. The progress bar and panel are
-        /// reset here on the UI thread before the run, and restored in finally even if the delegate
-        /// throws.
+        /// method is awaited to its end on the UI thread. The progress bar and panel are reset here
+        /// before the run, and restored in finally even if the delegate throws.
         /// </summary>
-        private async Task RunWithOutputFolderAsync(Action<string> method)
+        private async Task RunWithOutputFolderAsync(Func<string, Task> method)
         {
             using var fbd = new CommonOpenFileDialog
             {
@@ -816,11 +815,6 @@ namespace BelraRel
 
             if (fbd.ShowDialog() == CommonFileDialogResult.Ok)
             {
-                void Run()
-                {
-                    method(fbd.FileName);
-                }
-
                 try
                 {
                     PanelMain.Enabled = false;
@@ -828,7 +822,7 @@ namespace BelraRel
                     ProgressBarLoading.Visibility = ElementVisibility.Visible;
                     CommandBarSeparator1.Visibility = ElementVisibility.Visible;
 
-                    await Task.Run(Run);
+                    await method(fbd.FileName);
                     // Opens the chosen output folder only after the run returns without throwing.
                     Server.InstantiateExpression(fbd.FileName, true);
                 }
@@ -2213,13 +2207,7 @@ namespace BelraRel
         }
 
 
-        /// <summary>
-        /// async void: the Task.Run in RunWithOutputFolderAsync completes at the first await here,
-        /// not when all conversions finish. As a result, the panel is re-enabled and the folder is
-        /// opened while conversion is still running. ProgressBarLoading is also updated from a
-        /// non-UI continuation.
-        /// </summary>
-        async void ConvertAll(string outputPath)
+        async Task ConvertAll(string outputPath)
         {
             // Loops over the grid's row count but indexes the backing list, so both must hold the
             // same number of items in the same order.
@@ -2236,7 +2224,7 @@ namespace BelraRel
         /// chronologically regardless of the order they were added. Files with a null StartTime
         /// sort first.
         /// </summary>
-        async void MergeAll(string outputPath)
+        async Task MergeAll(string outputPath)
         {
             // ToList before OrderBy works on a snapshot, so edits to the merge list during
             // conversion do not affect the order.

@@ -24,8 +24,8 @@ namespace BelraRel.Tests
         static void Page(Test form, string page) => Ui.Do(() => Ui.Get<RadPageView>(form, "PageViewMain").SelectedPage = Ui.Get<RadPageViewPage>(form, page));
         static string Cell(RadGridView grid, int row, string column) => Ui.Do(() => grid.Rows[row].Cells[column].Value?.ToString());
 
-        /// <summary>The height the converter's header line holds, waiting until the program has rewritten it.</summary>
-        static string HeaderHeight(string folder, string pattern, string expected)
+        /// <summary>The height the converter's header line holds, waiting until the program has rewritten it (0: not at all).</summary>
+        static string HeaderHeight(string folder, string pattern, string expected, int milliseconds = 30000)
         {
             string height = null;
             Ui.WaitFor(() =>
@@ -39,7 +39,7 @@ namespace BelraRel.Tests
                 }
                 catch (IOException) { return false; }
                 return height == expected;
-            }, "the antenna height " + expected + " in " + pattern + " of " + string.Join(",", Directory.GetFiles(folder)) + ", not " + height);
+            }, "the antenna height " + expected + " in " + pattern + " of " + string.Join(",", Directory.GetFiles(folder)) + ", not " + height, milliseconds);
             return height;
         }
 
@@ -211,8 +211,8 @@ namespace BelraRel.Tests
                 Ui.Select(grid, "PointName", 0);
                 Ui.Click(form, "ButtonConvertSelectedFilesToRinex");
                 Ui.AnswerFolder(output);
-                Assert.Equal(Vertical(1.5230, 0.0120, 0.0440, 0.0950), HeaderHeight(output, "ank1*.24o", Vertical(1.5230, 0.0120, 0.0440, 0.0950)));
                 Ui.WaitFor(() => Ui.Explorer(log).Contains("open " + output), "the output folder opened");
+                HeaderHeight(output, "ank1*.24o", Vertical(1.5230, 0.0120, 0.0440, 0.0950), 0);
                 Assert.Single(Directory.GetFiles(output));
 
                 Ui.Do(() => { grid.ClearSelection(); grid.Rows[1].Cells["PointName"].Value = "IST2"; });
@@ -220,8 +220,9 @@ namespace BelraRel.Tests
                 Assert.Equal("Yüklenen tüm ham dataları dönüştürmek istiyor musunuz?", Ui.Answer("Evet"));
                 var all = Ui.NewFolder();
                 Ui.AnswerFolder(all);
-                HeaderHeight(all, "ist2*.24o", "1.6545");
-                HeaderHeight(all, "ank1*.24o", Vertical(1.5230, 0.0120, 0.0440, 0.0950));
+                Ui.WaitFor(() => Ui.Explorer(log).Contains("open " + all), "the output folder opened");
+                HeaderHeight(all, "ist2*.24o", "1.6545", 0);
+                HeaderHeight(all, "ank1*.24o", Vertical(1.5230, 0.0120, 0.0440, 0.0950), 0);
             }
             finally { Ui.Close(form); }
         }
@@ -254,6 +255,7 @@ namespace BelraRel.Tests
         {
             var data = Ui.CopyData("merge/MRG1_1.tps", "merge/MRG1_2.tps");
             var output = Ui.NewFolder();
+            var log = Ui.StartExplorerLog();
             var form = Ui.Open();
             try
             {
@@ -296,7 +298,8 @@ namespace BelraRel.Tests
                 Ui.Click(form, "ButtonMergeAll");
                 Assert.Equal("Yüklenen tüm ham dataları dönüştürmek istiyor musunuz?", Ui.Answer("Evet"));
                 Ui.AnswerFolder(output);
-                HeaderHeight(output, "*.24o", Vertical(1.5500, 0.0090, 0.0550, 0.0850));
+                Ui.WaitFor(() => Ui.Explorer(log).Contains("open " + output), "the output folder opened");
+                HeaderHeight(output, "*.24o", Vertical(1.5500, 0.0090, 0.0550, 0.0850), 0);
                 var merged = File.ReadAllLines(Directory.GetFiles(output).Single());
                 Assert.Contains(merged, l => l.Contains("     9    57    0.0000000") && l.EndsWith("TIME OF FIRST OBS"));
                 Assert.True(Array.IndexOf(merged, " 24  9  3  9 59 30.0000000  0  2G21G26") + 3 == Array.IndexOf(merged, " 24  9  3 10  0  0.0000000  0  2G21G26"));
