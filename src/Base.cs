@@ -202,7 +202,7 @@ namespace BelraRel
                     for (var index = 0; index < files.Count; index++)
                     {
                         ConvertToRinex(queue[index], path);
-                        progressBarLoading.Value1 = (index + 1) * 100 / files.Count;
+                        Invoke((Action)(() => progressBarLoading.Value1 = (index + 1) * 100 / files.Count));
                     }
                 });
             }
@@ -456,8 +456,9 @@ namespace BelraRel
         {
             var grid = pageViewMain.SelectedPage == pageViewPageMerge ? gridViewMerge : gridViewMain;
 
-            // "Jump to location" is enabled only for rows that have a coordinate.
-            var pos = grid.CurrentRow.Cells["PointGeo"].Value?.ToString();
+            // "Jump to location" is enabled only for rows that have a coordinate; an empty grid
+            // has no current row.
+            var pos = grid.CurrentRow?.Cells["PointGeo"].Value?.ToString();
 
             ((RadMenuItem)contextMenuMain.Items["MenuItemJumpToLocation"]).Enabled = !string.IsNullOrWhiteSpace(pos);
             e.ContextMenu = contextMenuMain.DropDown;
@@ -477,7 +478,7 @@ namespace BelraRel
         {
             var grid = pageViewMain.SelectedPage == pageViewPageMerge ? gridViewMerge : gridViewMain;
 
-            var id = grid.CurrentRow.Cells["Id"].Value.ToString();
+            var id = grid.CurrentRow?.Cells["Id"].Value.ToString();
             var temp = mapMain.Layers[0].FirstOrDefault(x => x.Text == id);
 
             if (temp == null)
@@ -494,7 +495,9 @@ namespace BelraRel
         {
             var grid = pageViewMain.SelectedPage == pageViewPageMerge ? gridViewMerge : gridViewMain;
 
-            var filePath = grid.CurrentRow.Cells["TpsPath"].Value.ToString();
+            var filePath = grid.CurrentRow?.Cells["TpsPath"].Value.ToString();
+            if (filePath == null)
+                return;
 
             Process.Start("explorer.exe", @"/e, /select, " + "\"" + filePath + "\"");
         }
@@ -791,8 +794,9 @@ namespace BelraRel
                     for (var i = 0; i < paths.Count; i++)
                     {
                         list.Add(ReadTpsFile(paths[i]));
-                        // Percent done, for example 1, 2 and 3 of 3 files give 33, 66 and 100.
-                        progressBarLoading.Value1 = (i + 1) * 100 / paths.Count;
+                        // Percent done, for example 1, 2 and 3 of 3 files give 33, 66 and 100; the
+                        // bar is set on the UI thread.
+                        Invoke((Action)(() => progressBarLoading.Value1 = (i + 1) * 100 / paths.Count));
                     }
                 });
 
@@ -852,10 +856,11 @@ namespace BelraRel
 
         private void ConvertAllFiles(string outputFolder)
         {
-            for (var index = 0; index < gridViewMain.Rows.Count; index++)
+            // Runs on a worker thread: the grid and the progress bar are reached on the UI thread.
+            for (var index = 0; index < (int)Invoke((Func<int>)(() => gridViewMain.Rows.Count)); index++)
             {
                 ConvertToRinex(InvokeCandidate()[index], outputFolder);
-                progressBarLoading.Value1 = (index + 1) * 100 / gridViewMain.Rows.Count;
+                Invoke((Action)(() => progressBarLoading.Value1 = (index + 1) * 100 / gridViewMain.Rows.Count));
             }
         }
 
@@ -865,7 +870,7 @@ namespace BelraRel
             var files = FillCandidate().OrderBy(x => x.StartTime).ThenBy(x => x.StopTime).ToList();
 
             RunConverter(files, outputFolder, true);
-            progressBarLoading.Value1 = 100;
+            Invoke((Action)(() => progressBarLoading.Value1 = 100));
         }
 
         private void ConvertToRinex(Message file, string outputFolder)
@@ -880,9 +885,10 @@ namespace BelraRel
             var message = files[0];
             var builder = new StringBuilder();
 
-            Listener.SetExpression(builder, $"-v {dropDownListRinexVersion.SelectedItem}");
+            // Called on a worker thread, so the controls are read on the UI thread.
+            Listener.SetExpression(builder, $"-v {Invoke((Func<object>)(() => dropDownListRinexVersion.SelectedItem))}");
 
-            if (checkBoxGenerateCompactRinex.IsChecked)
+            if ((bool)Invoke((Func<bool>)(() => checkBoxGenerateCompactRinex.IsChecked)))
             {
                 Listener.SetExpression(builder, "-c");
             }

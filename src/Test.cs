@@ -450,8 +450,8 @@ namespace BelraRel
                 grid = GridViewMerge;
 
             // Uses the current row, not the clicked cell, to decide whether Jump To is enabled.
-            // Rows without coordinates have no pin.
-            string pointGeo = grid.CurrentRow.Cells["PointGeo"].Value?.ToString();
+            // Rows without coordinates have no pin, and an empty grid has no current row.
+            string pointGeo = grid.CurrentRow?.Cells["PointGeo"].Value?.ToString();
             ContextMenuGrid.Items["MenuItemJumpToLocation"].Enabled = !string.IsNullOrWhiteSpace(pointGeo);
             e.ContextMenu = ContextMenuGrid.DropDown;
         }
@@ -472,7 +472,7 @@ namespace BelraRel
             if (PageViewMain.SelectedPage == PageViewPageMerge)
                 grid = GridViewMerge;
 
-            var id = grid.CurrentRow.Cells["Id"].Value.ToString();
+            var id = grid.CurrentRow?.Cells["Id"].Value.ToString();
             bool IsPin(MapVisualElement x) => x.Text == id;
             var item = MapMain.Layers[0].FirstOrDefault(IsPin);
             if (item != null)
@@ -491,8 +491,9 @@ namespace BelraRel
             if (PageViewMain.SelectedPage == PageViewPageMerge)
                 grid = GridViewMerge;
 
-            var path = grid.CurrentRow.Cells["TpsPath"].Value.ToString();
-            Server.InstantiateExpression(path, false);
+            var path = grid.CurrentRow?.Cells["TpsPath"].Value.ToString();
+            if (path != null)
+                Server.InstantiateExpression(path, false);
         }
 
         private async void ConvertAllClick(object sender, EventArgs e)

@@ -312,6 +312,7 @@ namespace BelraRel.Tests
         {
             var data = Ui.CopyData("IST2.tps");
             var output = Ui.NewFolder();
+            var log = Ui.StartExplorerLog();
             var form = Ui.Open();
             try
             {
@@ -328,7 +329,10 @@ namespace BelraRel.Tests
                 Ui.Select(Main(form), "PointName", 0);
                 Ui.Click(form, "ButtonConvertSelectedFilesToRinex");
                 Ui.AnswerFolder(output);
-                HeaderHeight(output, "*.24o", "1.6545");
+                // Read once the program is done with the file: a read while it rewrites the file
+                // would refuse its write.
+                Ui.WaitFor(() => Ui.Explorer(log).Contains("open " + output), "the output folder opened");
+                HeaderHeight(output, "*.24o", "1.6545", 0);
                 Assert.StartsWith("     3.04", File.ReadLines(Directory.GetFiles(output).Single()).First());
             }
             finally { Ui.Close(form); }
@@ -339,6 +343,7 @@ namespace BelraRel.Tests
         {
             var data = Ui.CopyData("ANK1_a.tps");
             var output = Ui.NewFolder();
+            var log = Ui.StartExplorerLog();
             var form = Ui.Open();
             try
             {
@@ -355,7 +360,8 @@ namespace BelraRel.Tests
                 Ui.Select(Main(form), "PointName", 0);
                 Ui.Click(form, "ButtonConvertSelectedFilesToRinex");
                 Ui.AnswerFolder(output);
-                HeaderHeight(output, "ank1*.24d", Vertical(1.5230, 0.0120, 0.0440, 0.0950));
+                Ui.WaitFor(() => Ui.Explorer(log).Contains("open " + output), "the output folder opened");
+                HeaderHeight(output, "ank1*.24d", Vertical(1.5230, 0.0120, 0.0440, 0.0950), 0);
             }
             finally { Ui.Close(form); }
         }
@@ -367,6 +373,11 @@ namespace BelraRel.Tests
             var form = Ui.Open();
             try
             {
+                var grid = Main(form);
+                var jump = Ui.Get<RadMenuItem>(form, "MenuItemJumpToLocation");
+                // A right click on the header of the empty grid opens the menu with no current row.
+                Ui.Do(() => grid.RightClickCell(null, grid.Columns["PointName"]));
+                Assert.False(Ui.Do(() => jump.Enabled));
                 Ui.Import(form, 2, Path.Combine(data, "ANK1_a.tps"), Path.Combine(data, "NOPOS.tps"));
                 var map = Ui.Get<RadMap>(form, "MapMain");
                 var pin = Ui.Do(() => (MapPin)Pins(form).Single());
@@ -391,8 +402,6 @@ namespace BelraRel.Tests
                 Ui.Do(() => { Ui.Get<RadCheckBox>(form, "CheckBoxShowPointName").IsChecked = false; });
                 Assert.Equal(without, ink());
 
-                var grid = Main(form);
-                var jump = Ui.Get<RadMenuItem>(form, "MenuItemJumpToLocation");
                 Page(form, "PageViewPageHamDatalar");
                 Ui.Do(() => grid.RightClickCell(grid.Rows[1], grid.Columns["PointName"]));
                 Assert.False(Ui.Do(() => jump.Enabled));
@@ -414,6 +423,13 @@ namespace BelraRel.Tests
             try
             {
                 var path = Path.Combine(data, "IST2.tps");
+                // On the empty merge grid the menu's items have no row to act on and do nothing.
+                Page(form, "PageViewPageMerge");
+                Ui.Do(() => Merge(form).RightClickCell(null, Merge(form).Columns["PointName"]));
+                Ui.Do(() => Ui.Get<RadMenuItem>(form, "MenuItemJumpToLocationMerge").PerformClick());
+                Ui.Do(() => Ui.Get<RadMenuItem>(form, "MenuItemOpenFileLocationMerge").PerformClick());
+                Assert.Same(Ui.Get<RadPageViewPage>(form, "PageViewPageMerge"), Ui.Do(() => Ui.Get<RadPageView>(form, "PageViewMain").SelectedPage));
+                Page(form, "PageViewPageHamDatalar");
                 Ui.Import(form, 1, path);
                 Ui.Select(Main(form), "PointName", 0);
                 Ui.Do(() => Ui.Get<RadMenuItem>(form, "MenuItemMergeSelectedFiles").PerformClick());

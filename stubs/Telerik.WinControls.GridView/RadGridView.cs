@@ -531,12 +531,13 @@ namespace Telerik.WinControls.UI
         /// <summary>
         /// Does what a right click on the cell does: the cell becomes current (a cell already in the
         /// selection keeps the selection; another one becomes the only selected cell), then
-        /// ContextMenuOpening is raised and the menu the handler gives is shown at the cell.
+        /// ContextMenuOpening is raised and the menu the handler gives is shown at the cell. A null
+        /// row stands for the column's header cell, which raises ContextMenuOpening with no row.
         /// </summary>
         public void RightClickCell(GridViewRowInfo row, GridViewColumn column)
         {
-            if (row?.GridRow == null || row.Grid != this || column?.GridColumn == null) return;
-            int r = row.GridRow.Index, c = column.GridColumn.Index;
+            if ((row != null && (row.GridRow == null || row.Grid != this)) || column?.GridColumn == null) return;
+            int r = row?.GridRow.Index ?? -1, c = column.GridColumn.Index;
             var bounds = surface.GetCellDisplayRectangle(c, r, false);
             var location = bounds.IsEmpty ? Point.Empty : new Point(bounds.Left + bounds.Width / 2, bounds.Top + bounds.Height / 2);
             RightButtonDown(r, c);
@@ -560,7 +561,7 @@ namespace Telerik.WinControls.UI
             rightDownRow = rightDownColumn = -1;
             var row = RowAt(rowIndex);
             var column = ColumnAt(columnIndex);
-            if (!sameCell || row == null || column == null) return;
+            if (!sameCell || (row == null && rowIndex >= 0) || column == null) return;
             var args = new ContextMenuOpeningEventArgs(null, row, column);
             OnContextMenuOpening(args);
             if (args.Cancel || args.ContextMenu == null) return;
