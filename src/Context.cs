@@ -66,7 +66,9 @@ namespace BelraRel
                 var callback = await decoratorCandidate.Task.ConfigureAwait(false);
                 var error = await infoCandidateCandidateCandidate.Task.ConfigureAwait(false);
                 var v = await infoCandidate.Task.ConfigureAwait(false);
-                _AuthenticationCandidate.TrySetResult(new Service(_GetterCandidate, callback, error, v));
+                // After a cancellation nobody takes the result, so the process is released here.
+                if (!_AuthenticationCandidate.TrySetResult(new Service(_GetterCandidate, callback, error, v)))
+                    _GetterCandidate.Dispose();
             };
             var bs = def2.Register(() =>
             {

@@ -125,7 +125,7 @@ namespace BelraRel
             // in pixels at the current zoom.
             for (int i = 0; i <= viewport.NumberOfWraparounds - 1; i++)
             {
-                System.Drawing.StringFormat format = new System.Drawing.StringFormat()
+                using System.Drawing.StringFormat format = new System.Drawing.StringFormat()
                 {
                     Alignment = Telerik.WinControls.TelerikAlignHelper.TranslateAlignment(System.Drawing.ContentAlignment.MiddleLeft),
                     LineAlignment = Telerik.WinControls.TelerikAlignHelper.TranslateLineAlignment(System.Drawing.ContentAlignment.MiddleLeft),
@@ -198,7 +198,8 @@ namespace BelraRel
                 System.DateTime startTime = await startTimeCompletion.Task.ConfigureAwait(false);
                 string[] output = await outputCompletion.Task.ConfigureAwait(false);
                 string[] errors = await errorCompletion.Task.ConfigureAwait(false);
-                result.TrySetResult(new Repository(exitedProcess, startTime, output, errors));
+                // After a cancellation nobody takes the result, so the process is released here.
+                if (!result.TrySetResult(new Repository(exitedProcess, startTime, output, errors))) exitedProcess.Dispose();
             };
             // On cancellation the task is cancelled at once and the process is killed if it is
             // still running; Kill throws InvalidOperationException when the process ends between

@@ -66,10 +66,11 @@ namespace BelraRel
         /// </summary>
         public static async Task<Algo> AssetExpression()
         {
-            string json = await new WebClient
+            using var client = new WebClient
             {
                 Encoding = Encoding.UTF8
-            }.DownloadStringTaskAsync(Observer.ExcludeExpression());
+            };
+            string json = await client.DownloadStringTaskAsync(Observer.ExcludeExpression());
             return await Observer.ParseUpdateInfo(json, Observer.NewExpression());
         }
 

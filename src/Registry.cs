@@ -39,7 +39,7 @@ namespace BelraRel
             long i = MapTileSystemHelper.MapSize(caller.ZoomLevel);
             for (int v = 0; v <= caller.NumberOfWraparounds - 1; v++)
             {
-                global::System.Drawing.StringFormat x = new global::System.Drawing.StringFormat()
+                using global::System.Drawing.StringFormat x = new global::System.Drawing.StringFormat()
                 {
                     Alignment = TelerikAlignHelper.TranslateAlignment(global::System.Drawing.ContentAlignment.MiddleLeft),
                     LineAlignment = TelerikAlignHelper.TranslateLineAlignment(global::System.Drawing.ContentAlignment.MiddleLeft)
