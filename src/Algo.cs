@@ -4,28 +4,28 @@ using Newtonsoft.Json;
 namespace BelraRel
 {
     /// <summary>
-    /// Update description read from JSON; the four version parts are combined into ReadExpression
+    /// Update description read from JSON; the four version parts are combined into LatestVersion
     /// after deserialization, not by the serializer.
     /// </summary>
     public class Algo
     {
         [JsonProperty("MajorVersion")]
-        public int _Indexer;
+        public int MajorVersion;
 
         [JsonProperty("MinorVersion")]
-        public int m_Client;
+        public int MinorVersion;
 
         [JsonProperty("BuildVersion")]
-        public int _State;
+        public int BuildVersion;
 
         [JsonProperty("RevisionVersion")]
-        public int _Watcher;
+        public int RevisionVersion;
 
         [JsonProperty("UpdateUrl")]
-        public string m_Service;
+        public string UpdateUrl;
 
         [JsonProperty("UpdateInfo")]
-        public string m_Exporter;
+        public string UpdateInfo;
 
         private Version m_CurrentVersion;
 
@@ -37,7 +37,7 @@ namespace BelraRel
         }
 
         [JsonIgnore]
-        public Version VerifyExpression
+        public Version CurrentVersion
         {
             get
             {
@@ -50,7 +50,7 @@ namespace BelraRel
         }
 
         [JsonIgnore]
-        public Version ReadExpression
+        public Version LatestVersion
         {
             get
             {
@@ -66,11 +66,11 @@ namespace BelraRel
         /// True only when a non-zero offered version is strictly greater than the running one, so
         /// an all-zero description never prompts an update.
         /// </summary>
-        public bool RateExpression()
+        public bool IsNewerVersion()
         {
-            // Version.CompareTo treats a null argument as smaller, so an unset VerifyExpression
+            // Version.CompareTo treats a null argument as smaller, so an unset CurrentVersion
             // makes any non-zero offer count as newer.
-            return this.ReadExpression != new Version(0, 0, 0, 0) && this.ReadExpression.CompareTo(this.VerifyExpression) > 0;
+            return this.LatestVersion != new Version(0, 0, 0, 0) && this.LatestVersion.CompareTo(this.CurrentVersion) > 0;
         }
     }
 }

@@ -35,7 +35,7 @@ namespace BelraRel
         /// </summary>
         private readonly Random random = new Random();
 
-        private List<ErrorResolver> antennas = Params.ComputeCandidate();
+        private List<ErrorResolver> antennas = Params.LoadAntennas();
 
         private List<Message> rawFiles = new List<Message>();
         private List<Message> mergeFiles = new List<Message>();
@@ -111,32 +111,32 @@ namespace BelraRel
 
         #region System Registry
 
-        public List<ErrorResolver> RegisterSystem()
+        public List<ErrorResolver> GetAntennas()
         {
             return antennas;
         }
 
-        public void PushSystem(List<ErrorResolver> param)
+        public void SetAntennas(List<ErrorResolver> param)
         {
             antennas = param;
         }
 
-        public List<Message> InvokeCandidate()
+        public List<Message> GetRawFiles()
         {
             return rawFiles;
         }
         
-        public void ManageCandidate(List<Message> i)
+        public void SetRawFiles(List<Message> i)
         {
             rawFiles = i;
         }
 
-        public List<Message> FillCandidate()
+        public List<Message> GetMergeFiles()
         {
             return mergeFiles;
         }
         
-        public void VerifyCandidate(List<Message> first)
+        public void SetMergeFiles(List<Message> first)
         {
             mergeFiles = first;
         }
@@ -187,13 +187,13 @@ namespace BelraRel
 
                 if (queue.Count(x => string.IsNullOrWhiteSpace(x.PointName)) > 0)
                 {
-                    Params.OrderCandidate(this, "Seçilen noktaların Nokta Adı boş!");
+                    Params.ShowInfo(this, "Seçilen noktaların Nokta Adı boş!");
                     return;
                 }
 
                 if (queue.Count(x => string.IsNullOrWhiteSpace(x.AntennaType)) > 0)
                 {
-                    Params.OrderCandidate(this, "Seçilen noktaların Anten Tipi boş!");
+                    Params.ShowInfo(this, "Seçilen noktaların Anten Tipi boş!");
                     return;
                 }
 
@@ -223,24 +223,24 @@ namespace BelraRel
             {
                 var tpsFile = (Message)obj;
                 // A file that is already in the merge list is skipped.
-                var listItem = FillCandidate().All(x => x.Id != tpsFile.Id);
+                var listItem = GetMergeFiles().All(x => x.Id != tpsFile.Id);
 
                 if (!listItem)
                     continue;
 
                 // Edited fields are reset through these calls before entering the merge list, as
                 // the warning label on the raw-data page tells the user.
-                tpsFile.PointName = tpsFile.Exclude;
-                tpsFile.AntennaType = tpsFile.Init;
-                tpsFile.AntennaHeight = tpsFile.Cancel;
-                tpsFile.AntennaHeightMethod = tpsFile.Define;
-                tpsFile.Interval = tpsFile.Register;
+                tpsFile.PointName = tpsFile.OriginalPointName;
+                tpsFile.AntennaType = tpsFile.OriginalAntennaType;
+                tpsFile.AntennaHeight = tpsFile.OriginalAntennaHeight;
+                tpsFile.AntennaHeightMethod = tpsFile.OriginalAntennaHeightMethod;
+                tpsFile.Interval = tpsFile.OriginalInterval;
 
-                FillCandidate().Add(tpsFile);
+                GetMergeFiles().Add(tpsFile);
             }
 
             gridViewMerge.DataSource = null;
-            gridViewMerge.DataSource = FillCandidate();
+            gridViewMerge.DataSource = GetMergeFiles();
         }
         
         private void RemoveSelectedFiles_Click(object sender, EventArgs e)
@@ -261,7 +261,7 @@ namespace BelraRel
             if (grid.Rows.Count <= 0)
                 return;
 
-            if (Params.StartCandidate(this, "Eklenen tüm dosyaları silmek istediğinize emin misiniz?") != DialogResult.Yes)
+            if (Params.AskYesNo(this, "Eklenen tüm dosyaları silmek istediğinize emin misiniz?") != DialogResult.Yes)
                 return;
 
             grid.GridViewElement.Navigator.SelectAll();
@@ -271,7 +271,7 @@ namespace BelraRel
         private void RinexVersion_Click(object sender, EventArgs e)
         {
             var control = (RadMenuItem)sender;
-            Params.SearchCandidate(control);
+            Params.CheckOnly(control);
 
             dropDownListRinexVersion.SelectedValue = control.Text;
         }
@@ -285,15 +285,15 @@ namespace BelraRel
         {
             var control = (RadMenuItem)sender;
 
-            Params.SearchCandidate(control);
+            Params.CheckOnly(control);
 
             // Any menu item whose name contains "Dark" selects the dark theme.
-            ThemeResolutionService.ApplicationThemeName = control.Name.Contains("Dark") ? Expression.predicate : Expression._Collection;
+            ThemeResolutionService.ApplicationThemeName = control.Name.Contains("Dark") ? Expression.DarkTheme : Expression.LightTheme;
         }
 
         private void About_Click(object sender, EventArgs e)
         {
-            Reponse.RemoveCandidate().ShowDialog();
+            Reponse.GetInstance().ShowDialog();
         }
 
         private void Exit_Click(object sender, EventArgs e)
@@ -349,7 +349,7 @@ namespace BelraRel
         {
             if (menuItemRinexVersion.Items.FirstOrDefault(IsSelectedRinexVersion) is RadMenuItem item)
             {
-                Params.SearchCandidate(item);
+                Params.CheckOnly(item);
             }
         }
 
@@ -360,7 +360,7 @@ namespace BelraRel
 
         private void ShowPointName_CheckStateChanged(object sender, EventArgs e)
         {
-            Registry.GetCandidate(checkBoxShowPointName.Checked);
+            Registry.SetShowLabels(checkBoxShowPointName.Checked);
 
             mapMain.Refresh();
         }
@@ -485,7 +485,7 @@ namespace BelraRel
                 return;
 
             pageViewMain.SelectedPage = pageViewPageMap;
-            mapMain.BringIntoView(Params.EnableCandidate(temp as MapPin));
+            mapMain.BringIntoView(Params.GetPinBounds(temp as MapPin));
 
             // Zoom level 13 is used after centring on the pin.
             mapMain.Zoom(13, true);
@@ -507,19 +507,19 @@ namespace BelraRel
             if (gridViewMain.Rows.Count <= 0)
                 return;
 
-            if (InvokeCandidate().Count(x => string.IsNullOrWhiteSpace(x.PointName)) > 0)
+            if (GetRawFiles().Count(x => string.IsNullOrWhiteSpace(x.PointName)) > 0)
             {
-                Params.OrderCandidate(this, "Yüklenen ham dataların Nokta Adı boş!");
+                Params.ShowInfo(this, "Yüklenen ham dataların Nokta Adı boş!");
                 return;
             }
 
-            if (InvokeCandidate().Count(x => string.IsNullOrWhiteSpace(x.AntennaType)) > 0)
+            if (GetRawFiles().Count(x => string.IsNullOrWhiteSpace(x.AntennaType)) > 0)
             {
-                Params.OrderCandidate(this, "Yüklenen ham dataların Anten Tipi boş!");
+                Params.ShowInfo(this, "Yüklenen ham dataların Anten Tipi boş!");
                 return;
             }
 
-            if (Params.StartCandidate(this, "Yüklenen tüm ham dataları dönüştürmek istiyor musunuz?") == DialogResult.No)
+            if (Params.AskYesNo(this, "Yüklenen tüm ham dataları dönüştürmek istiyor musunuz?") == DialogResult.No)
                 return;
 
             await ExportAsync(ConvertAllFiles);
@@ -530,69 +530,69 @@ namespace BelraRel
             // A merge needs at least two files.
             if (gridViewMerge.Rows.Count < 2)
             {
-                Params.OrderCandidate(this, "Birleştirme işlemini başlatmak için en az 2 ham data yüklemelisiniz!");
+                Params.ShowInfo(this, "Birleştirme işlemini başlatmak için en az 2 ham data yüklemelisiniz!");
                 return;
             }
 
-            if (FillCandidate().Count(x => string.IsNullOrWhiteSpace(x.PointName)) > 0)
+            if (GetMergeFiles().Count(x => string.IsNullOrWhiteSpace(x.PointName)) > 0)
             {
-                Params.OrderCandidate(this, "Yüklenen ham dataların Nokta Adı boş!");
+                Params.ShowInfo(this, "Yüklenen ham dataların Nokta Adı boş!");
                 return;
             }
 
-            if (FillCandidate().Count(x => string.IsNullOrWhiteSpace(x.AntennaType)) > 0)
+            if (GetMergeFiles().Count(x => string.IsNullOrWhiteSpace(x.AntennaType)) > 0)
             {
-                Params.OrderCandidate(this, "Yüklenen ham dataların Anten Tipi boş!");
+                Params.ShowInfo(this, "Yüklenen ham dataların Anten Tipi boş!");
                 return;
             }
 
             // Every file must match the first one on name, antenna, height, height method,
             // interval, receiver id and serial.
-            var collection = FillCandidate().First();
+            var collection = GetMergeFiles().First();
 
-            if (FillCandidate().Count(x => x.PointName != collection.PointName) > 0)
+            if (GetMergeFiles().Count(x => x.PointName != collection.PointName) > 0)
             {
-                Params.OrderCandidate(this, "Farklı nokta adlarına sahip dosyalar birleştirilemez!");
+                Params.ShowInfo(this, "Farklı nokta adlarına sahip dosyalar birleştirilemez!");
                 return;
             }
 
-            if (FillCandidate().Count(x => x.AntennaType != collection.AntennaType) > 0)
+            if (GetMergeFiles().Count(x => x.AntennaType != collection.AntennaType) > 0)
             {
-                Params.OrderCandidate(this, "Farklı anten tiplerine sahip dosyalar birleştirilemez!");
+                Params.ShowInfo(this, "Farklı anten tiplerine sahip dosyalar birleştirilemez!");
                 return;
             }
 
-            if (FillCandidate().Count(x => x.AntennaHeight != collection.AntennaHeight) > 0)
+            if (GetMergeFiles().Count(x => x.AntennaHeight != collection.AntennaHeight) > 0)
             {
-                Params.OrderCandidate(this, "Farklı anten yüksekliğine sahip dosyalar birleştirilemez!");
+                Params.ShowInfo(this, "Farklı anten yüksekliğine sahip dosyalar birleştirilemez!");
                 return;
             }
 
-            if (FillCandidate().Count(x => x.AntennaHeightMethod != collection.AntennaHeightMethod) > 0)
+            if (GetMergeFiles().Count(x => x.AntennaHeightMethod != collection.AntennaHeightMethod) > 0)
             {
-                Params.OrderCandidate(this, "Farklı anten tipi yüksekliğine sahip dosyalar birleştirilemez!");
+                Params.ShowInfo(this, "Farklı anten tipi yüksekliğine sahip dosyalar birleştirilemez!");
                 return;
             }
 
-            if (FillCandidate().Count(x => x.Interval != collection.Interval) > 0)
+            if (GetMergeFiles().Count(x => x.Interval != collection.Interval) > 0)
             {
-                Params.OrderCandidate(this, "Farklı kayıt aralığına sahip dosyalar birleştirilemez!");
+                Params.ShowInfo(this, "Farklı kayıt aralığına sahip dosyalar birleştirilemez!");
                 return;
             }
 
-            if (FillCandidate().Count(x => x.GpsId != collection.GpsId) > 0)
+            if (GetMergeFiles().Count(x => x.GpsId != collection.GpsId) > 0)
             {
-                Params.OrderCandidate(this, "Farklı Gps Id değerine sahip dosyalar birleştirilemez!");
+                Params.ShowInfo(this, "Farklı Gps Id değerine sahip dosyalar birleştirilemez!");
                 return;
             }
 
-            if (FillCandidate().Count(x => x.GpsSerialNumber != collection.GpsSerialNumber) > 0)
+            if (GetMergeFiles().Count(x => x.GpsSerialNumber != collection.GpsSerialNumber) > 0)
             {
-                Params.OrderCandidate(this, "Farklı Gps Seri No değerine sahip dosyalar birleştirilemez!");
+                Params.ShowInfo(this, "Farklı Gps Seri No değerine sahip dosyalar birleştirilemez!");
                 return;
             }
 
-            if (Params.StartCandidate(this, "Yüklenen tüm ham dataları dönüştürmek istiyor musunuz?") == DialogResult.No)
+            if (Params.AskYesNo(this, "Yüklenen tüm ham dataları dönüştürmek istiyor musunuz?") == DialogResult.No)
                 return;
 
             await ExportAsync(MergeAllFiles);
@@ -603,7 +603,7 @@ namespace BelraRel
 
         private Message ReadTpsFile(string path)
         {
-            var inf = new ProcessStartInfo(Expression._Rules)
+            var inf = new ProcessStartInfo(Expression.ConverterPath)
             {
                 CreateNoWindow = true,
                 UseShellExecute = false,
@@ -611,7 +611,7 @@ namespace BelraRel
                 Arguments = "\"" + path + "\" --preview"
             };
 
-            var processor = Context.CloneCandidate(inf).Result;
+            var processor = Context.RunAsync(inf).Result;
 
             // An Id of -1 marks a file that has not been numbered yet. RefreshTpsFiles gives it a
             // real id.
@@ -620,20 +620,20 @@ namespace BelraRel
                 Id = -1,
                 PointName = Path.GetFileNameWithoutExtension(path),
                 TpsPath = Path.GetFullPath(path),
-                AntennaHeightMethod = Expression._Task
+                AntennaHeightMethod = Expression.VerticalHeight
             };
 
             // The file name and default height method are registered first. Later preview lines
             // overwrite them when present.
-            tps_file.Exclude = tps_file.PointName;
-            tps_file.Define = tps_file.AntennaHeightMethod;
+            tps_file.OriginalPointName = tps_file.PointName;
+            tps_file.OriginalAntennaHeightMethod = tps_file.AntennaHeightMethod;
 
-            foreach (var tpsRow in processor.FlushCandidate())
+            foreach (var tpsRow in processor.GetStandardOutput())
             {
                 if (tpsRow.StartsWith("SITE: "))
                 {
                     var siteName = tpsRow.Replace("SITE: ", string.Empty);
-                    tps_file.Exclude = siteName;
+                    tps_file.OriginalPointName = siteName;
                     tps_file.PointName = siteName;
                     continue;
                 }
@@ -643,10 +643,10 @@ namespace BelraRel
                     // An antenna is taken only when its name exactly equals a registered FullName.
                     // Otherwise AntennaType stays empty, and conversion is refused until the user
                     // picks one.
-                    var system = RegisterSystem().FirstOrDefault(x => string.Equals(x.FullName, tpsRow.Replace("ANTENNA: ", string.Empty)));
+                    var system = GetAntennas().FirstOrDefault(x => string.Equals(x.FullName, tpsRow.Replace("ANTENNA: ", string.Empty)));
                     if (system != null)
                     {
-                        tps_file.Init = system.FullName;
+                        tps_file.OriginalAntennaType = system.FullName;
                         tps_file.AntennaType = system.FullName;
                     }
                     continue;
@@ -675,7 +675,7 @@ namespace BelraRel
                     // The interval is truncated to whole seconds, so "1.0" gives "1" and "0.5"
                     // gives "0".
                     var interval = ((int)Convert.ToDouble(tpsRow.Replace("INTERVAL: ", string.Empty))).ToString();
-                    tps_file.Register = interval;
+                    tps_file.OriginalInterval = interval;
                     tps_file.Interval = interval;
                 }
             }
@@ -698,13 +698,13 @@ namespace BelraRel
                         if (match.Success)
                         {
                             var height = Convert.ToDouble(match.Groups[1].Value);
-                            tps_file.Cancel = height;
+                            tps_file.OriginalAntennaHeight = height;
                             tps_file.AntennaHeight = height;
 
                             // "ANTENNA_IS_NOT_SLANT" does not contain "ANTENNA_IS_SLANT", so this
                             // test tells the two markers apart.
-                            var heightMethod = line.Contains("ANTENNA_IS_SLANT") ? Expression.error : Expression._Task;
-                            tps_file.Define = heightMethod;
+                            var heightMethod = line.Contains("ANTENNA_IS_SLANT") ? Expression.SlantHeight : Expression.VerticalHeight;
+                            tps_file.OriginalAntennaHeightMethod = heightMethod;
                             tps_file.AntennaHeightMethod = heightMethod;
                         }
                     }
@@ -734,7 +734,7 @@ namespace BelraRel
 
         private void AddTpsFiles(IEnumerable<Message> files)
         {
-            InvokeCandidate().AddRange(files);
+            GetRawFiles().AddRange(files);
             RefreshTpsFiles();
         }
 
@@ -742,18 +742,18 @@ namespace BelraRel
         {
             // Files are de-duplicated by path, keeping the first copy, so importing the same file
             // again adds nothing.
-            ManageCandidate(InvokeCandidate().GroupBy(x => x.TpsPath).Select(x => x.First()).ToList());
+            SetRawFiles(GetRawFiles().GroupBy(x => x.TpsPath).Select(x => x.First()).ToList());
 
             // Only new entries get ids. Ids count up from 1 and are never reused after rows are
             // removed.
-            foreach (var tpsFile in InvokeCandidate().Where(x => x.Id == -1))
+            foreach (var tpsFile in GetRawFiles().Where(x => x.Id == -1))
             {
                 tpsFile.Id = ++fileIdCounter;
 
                 if (tpsFile.PointGeo == null)
                     continue;
 
-                var coordinates = Listener.ManageExpression(tpsFile.PointGeo);
+                var coordinates = Listener.SplitOnSpace(tpsFile.PointGeo);
                 // At least two coordinate parts are needed to place a pin. Files without a
                 // position appear in the grid but not on the map.
                 if (coordinates.Length <= 1)
@@ -772,7 +772,7 @@ namespace BelraRel
 
             // Setting the source to null first makes the grid rebind to the replaced list.
             gridViewMain.DataSource = null;
-            gridViewMain.DataSource = InvokeCandidate();
+            gridViewMain.DataSource = GetRawFiles();
 
             UpdateFileCount();
         }
@@ -846,7 +846,7 @@ namespace BelraRel
 
         private Message GetRawFile(int id)
         {
-            return InvokeCandidate().First(x => x.Id == id);
+            return GetRawFiles().First(x => x.Id == id);
         }
 
         private bool IsSelectedRinexVersion(RadItem item)
@@ -859,7 +859,7 @@ namespace BelraRel
             // Runs on a worker thread: the grid and the progress bar are reached on the UI thread.
             for (var index = 0; index < (int)Invoke((Func<int>)(() => gridViewMain.Rows.Count)); index++)
             {
-                ConvertToRinex(InvokeCandidate()[index], outputFolder);
+                ConvertToRinex(GetRawFiles()[index], outputFolder);
                 Invoke((Action)(() => progressBarLoading.Value1 = (index + 1) * 100 / gridViewMain.Rows.Count));
             }
         }
@@ -867,7 +867,7 @@ namespace BelraRel
         private void MergeAllFiles(string outputFolder)
         {
             // Sessions are passed in time order, by start time and then by stop time.
-            var files = FillCandidate().OrderBy(x => x.StartTime).ThenBy(x => x.StopTime).ToList();
+            var files = GetMergeFiles().OrderBy(x => x.StartTime).ThenBy(x => x.StopTime).ToList();
 
             RunConverter(files, outputFolder, true);
             Invoke((Action)(() => progressBarLoading.Value1 = 100));
@@ -886,34 +886,34 @@ namespace BelraRel
             var builder = new StringBuilder();
 
             // Called on a worker thread, so the controls are read on the UI thread.
-            Listener.SetExpression(builder, $"-v {Invoke((Func<object>)(() => dropDownListRinexVersion.SelectedItem))}");
+            Listener.AppendWithSpace(builder, $"-v {Invoke((Func<object>)(() => dropDownListRinexVersion.SelectedItem))}");
 
             if ((bool)Invoke((Func<bool>)(() => checkBoxGenerateCompactRinex.IsChecked)))
             {
-                Listener.SetExpression(builder, "-c");
+                Listener.AppendWithSpace(builder, "-c");
             }
 
-            Listener.SetExpression(builder, "--no-cnav");
+            Listener.AppendWithSpace(builder, "--no-cnav");
             // Double quotes are stripped from the point name so it can't break the quoted
             // argument.
-            Listener.SetExpression(builder, "-M \"" + message.PointName?.Replace("\"", string.Empty) + "\"");
-            Listener.SetExpression(builder, "-A \"" + message.AntennaType + "\"");
-            Listener.SetExpression(builder, "-I " + message.Interval);
-            Listener.SetExpression(builder, "-i");
+            Listener.AppendWithSpace(builder, "-M \"" + message.PointName?.Replace("\"", string.Empty) + "\"");
+            Listener.AppendWithSpace(builder, "-A \"" + message.AntennaType + "\"");
+            Listener.AppendWithSpace(builder, "-I " + message.Interval);
+            Listener.AppendWithSpace(builder, "-i");
 
             foreach (var tpsFile in files)
             {
-                Listener.SetExpression(builder, "\"" + tpsFile.TpsPath + "\"");
+                Listener.AppendWithSpace(builder, "\"" + tpsFile.TpsPath + "\"");
             }
 
-            Listener.SetExpression(builder, "-o \"" + outputFolder + "\"");
+            Listener.AppendWithSpace(builder, "-o \"" + outputFolder + "\"");
 
             if (merge)
             {
                 builder.Append("--merge");
             }
 
-            var inf = new ProcessStartInfo(Expression._Rules)
+            var inf = new ProcessStartInfo(Expression.ConverterPath)
             {
                 CreateNoWindow = true,
                 UseShellExecute = false,
@@ -921,8 +921,8 @@ namespace BelraRel
                 Arguments = builder.ToString()
             };
 
-            var processor = Context.CloneCandidate(inf).Result;
-            var progressoutput = FindObservationFile(processor.RestartCandidate(), outputFolder);
+            var processor = Context.RunAsync(inf).Result;
+            var progressoutput = FindObservationFile(processor.GetStandardError(), outputFolder);
 
             // The antenna height is patched into the RINEX output after conversion. It is not
             // passed to the converter.
@@ -935,18 +935,18 @@ namespace BelraRel
             if (!File.Exists(rinexPath))
                 return;
 
-            var system = RegisterSystem().FirstOrDefault(x => x.FullName == file.AntennaType);
+            var system = GetAntennas().FirstOrDefault(x => x.FullName == file.AntennaType);
             // Antenna types that are not in the registry leave the file untouched.
             if (system == null)
                 return;
 
             var height = file.AntennaHeight;
 
-            if (file.AntennaHeightMethod == Expression.error)
+            if (file.AntennaHeightMethod == Expression.SlantHeight)
             {
-                var vertical = system.FlushResolver();
-                var horizontal = system.CalcResolver();
-                var measured = system.CompareResolver();
+                var vertical = system.GetThirdOffset();
+                var horizontal = system.GetFirstOffset();
+                var measured = system.GetSecondOffset();
 
                 // Turns a slant reading into a vertical height. The two antenna values from the
                 // matching entry are subtracted by Pythagoras and the offsets are added. For
@@ -956,8 +956,8 @@ namespace BelraRel
             }
 
             // If the slant is shorter than the vertical term, the square root is NaN. In that case
-            // 0 is written instead, rounded to 4 decimals through Listener.PostExpression.
-            WriteAntennaHeight(rinexPath, Listener.PostExpression(double.IsNaN(height) ? 0 : height, 4));
+            // 0 is written instead, rounded to 4 decimals through Listener.ToFixed.
+            WriteAntennaHeight(rinexPath, Listener.ToFixed(double.IsNaN(height) ? 0 : height, 4));
         }
         
         private void WriteAntennaHeight(string rinexPath, string height)
@@ -1026,7 +1026,7 @@ namespace BelraRel
         
         private void UpdateFileCount()
         {
-            labelFileCount.Text = $"Dosya Sayısı: {InvokeCandidate().Count}";
+            labelFileCount.Text = $"Dosya Sayısı: {GetRawFiles().Count}";
         }
         
         private void ApplyValueToSelectedCells(RadGridView grid, GridViewCellEventArgs e, bool updateMap = false)
@@ -1076,9 +1076,9 @@ namespace BelraRel
             var selectedTheme = Settings.Default.Theme;
 
             // An unknown saved theme falls back to the light theme.
-            if (selectedTheme != Expression._Collection && selectedTheme != Expression.predicate)
+            if (selectedTheme != Expression.LightTheme && selectedTheme != Expression.DarkTheme)
             {
-                selectedTheme = Expression._Collection;
+                selectedTheme = Expression.LightTheme;
             }
 
             ThemeResolutionService.ApplicationThemeName = selectedTheme;
@@ -1093,10 +1093,10 @@ namespace BelraRel
             // Columns are defined by hand, so automatic generation stays off.
             v.AutoGenerateColumns = false;
 
-            ((GridViewComboBoxColumn)v.Columns["AntennaType"]).DataSource = RegisterSystem();
+            ((GridViewComboBoxColumn)v.Columns["AntennaType"]).DataSource = GetAntennas();
             ((GridViewComboBoxColumn)v.Columns["AntennaType"]).ValueMember = "FullName";
             ((GridViewComboBoxColumn)v.Columns["AntennaType"]).DisplayMember = "DisplayName";
-            ((GridViewComboBoxColumn)v.Columns["AntennaHeightMethod"]).DataSource = new[] { Expression._Task, Expression.error };
+            ((GridViewComboBoxColumn)v.Columns["AntennaHeightMethod"]).DataSource = new[] { Expression.VerticalHeight, Expression.SlantHeight };
             ((GridViewComboBoxColumn)v.Columns["Interval"]).DataSource = new[] { "1", "5", "10", "15", "30", "60" };
         }
         
@@ -1123,10 +1123,10 @@ namespace BelraRel
             {
                 var selectedTheme = ThemeResolutionService.ApplicationThemeName;
 
-                if (selectedTheme == Expression.predicate)
+                if (selectedTheme == Expression.DarkTheme)
                 {
                     labelMergeWarningMessage.ForeColor = Color.White;
-                    Params.SearchCandidate(menuItemFluentDarkTheme);
+                    Params.CheckOnly(menuItemFluentDarkTheme);
                 }
                 else
                 {

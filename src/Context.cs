@@ -13,75 +13,71 @@ namespace BelraRel
         /// when the process has exited and both streams are drained. Cancellation kills the process
         /// and cancels the task.
         /// </summary>
-        public static async Task<Service> DeleteCandidate(ProcessStartInfo spec, List<string> cust, List<string> rule, 
-            CancellationToken def2)
+        public static async Task<Service> RunAsync(ProcessStartInfo startInfo, List<string> standardOutput, List<string> standardError, 
+            CancellationToken cancellationToken)
         {
-            var o = new { _SchemaCandidate = cust, m_FacadeCandidate = rule };
-
             // Redirection requires shell execution off; both streams must be read or the child can
             // block on a full pipe.
-            spec.UseShellExecute = false;
-            spec.RedirectStandardOutput = true;
-            spec.RedirectStandardError = true;
+            startInfo.UseShellExecute = false;
+            startInfo.RedirectStandardOutput = true;
+            startInfo.RedirectStandardError = true;
 
-            var policyCandidate = new TaskCompletionSource<Service>();
-            var policy = new Process()
+            var completion = new TaskCompletionSource<Service>();
+            var process = new Process()
             {
-                StartInfo = spec,
+                StartInfo = startInfo,
                 EnableRaisingEvents = true
             };
-            var infoCandidateCandidateCandidate = new TaskCompletionSource<string[]>();
-            policy.OutputDataReceived += (sender, args) =>
+            var outputCompletion = new TaskCompletionSource<string[]>();
+            process.OutputDataReceived += (sender, args) =>
             {
                 if (args.Data != null)
                 {
-                    o._SchemaCandidate.Add(args.Data);
+                    standardOutput.Add(args.Data);
                 }
                 else
                 {
                     // A null line marks end of stream; the collected lines are then released for
                     // the exit handler.
-                    infoCandidateCandidateCandidate.SetResult(o._SchemaCandidate.ToArray());
+                    outputCompletion.SetResult(standardOutput.ToArray());
                 }
             };
-            var infoCandidate = new TaskCompletionSource<string[]>();
-            policy.ErrorDataReceived += (sender, args) =>
+            var errorCompletion = new TaskCompletionSource<string[]>();
+            process.ErrorDataReceived += (sender, args) =>
             {
                 if (args.Data != null)
                 {
-                    o.m_FacadeCandidate.Add(args.Data);
+                    standardError.Add(args.Data);
                 }
                 else
                 {
-                    infoCandidate.SetResult(o.m_FacadeCandidate.ToArray());
+                    errorCompletion.SetResult(standardError.ToArray());
                 }
             };
-            var decoratorCandidate = new TaskCompletionSource<DateTime>();
+            var startTimeCompletion = new TaskCompletionSource<DateTime>();
             // Exited can fire before output is fully read, so the result waits for the start time
             // and both stream ends before completing.
-            policy.Exited += async (sender, args) =>
+            process.Exited += async (sender, args) =>
             {
-                var _AuthenticationCandidate = policyCandidate;
-                var _GetterCandidate = policy;
-                var callback = await decoratorCandidate.Task.ConfigureAwait(false);
-                var error = await infoCandidateCandidateCandidate.Task.ConfigureAwait(false);
-                var v = await infoCandidate.Task.ConfigureAwait(false);
+                var startTime = await startTimeCompletion.Task.ConfigureAwait(false);
+                var output = await outputCompletion.Task.ConfigureAwait(false);
+                var errors = await errorCompletion.Task.ConfigureAwait(false);
                 // After a cancellation nobody takes the result, so the process is released here.
-                if (!_AuthenticationCandidate.TrySetResult(new Service(_GetterCandidate, callback, error, v)))
-                    _GetterCandidate.Dispose();
+                if (!completion.TrySetResult(new Service(process, startTime, output, errors)))
+                    process.Dispose();
             };
-            var bs = def2.Register(() =>
+            var registration = cancellationToken.Register(() =>
             {
                 // TrySet is used because exit and cancellation may race; whichever comes first
                 // wins.
-                policyCandidate.TrySetCanceled();
+                completion.TrySetCanceled();
                 try
                 {
-                    if (!policy.HasExited)
+                    if (!process.HasExited)
                     {
                         // Kill can throw if the process exits between the check and the call,
                         // which is ignored.
-                        policy.Kill();
+                        process.Kill();
                     }
                 }
                 catch (InvalidOperationException)
@@ -92,90 +88,90 @@ namespace BelraRel
             {
                 // Checked before starting so an already cancelled token never launches the
                 // process.
-                def2.ThrowIfCancellationRequested();
-                var x = DateTime.Now;
-                if (!policy.Start())
+                cancellationToken.ThrowIfCancellationRequested();
+                var startTime = DateTime.Now;
+                if (!process.Start())
                 {
-                    policyCandidate.TrySetException(new InvalidOperationException("Failed to start process"));
-                    return await policyCandidate.Task.ConfigureAwait(false);
+                    completion.TrySetException(new InvalidOperationException("Failed to start process"));
+                    return await completion.Task.ConfigureAwait(false);
                 }
                 try
                 {
                     // StartTime can throw if the process has already exited; the time taken before
                     // Start is used instead.
-                    x = policy.StartTime;
+                    startTime = process.StartTime;
                 }
                 catch (Exception)
                 {
                 }
                 // Must be set before output reading begins, since the exit handler awaits it.
-                decoratorCandidate.SetResult(x);
-                policy.BeginOutputReadLine();
-                policy.BeginErrorReadLine();
-                return await policyCandidate.Task.ConfigureAwait(false);
+                startTimeCompletion.SetResult(startTime);
+                process.BeginOutputReadLine();
+                process.BeginErrorReadLine();
+                return await completion.Task.ConfigureAwait(false);
             }
             finally
             {
-                bs.Dispose();
+                registration.Dispose();
             }
         }
 
-        public static Task<Service> CreateCandidate(string info) =>
-            CloneCandidate(new ProcessStartInfo(info));
+        public static Task<Service> RunAsync(string fileName) =>
+            RunAsync(new ProcessStartInfo(fileName));
 
-        public static Task<Service> CalculateCandidate(string last, CancellationToken cfg) =>
-            DestroyCandidate(new ProcessStartInfo(last), cfg);
+        public static Task<Service> RunAsync(string fileName, CancellationToken cancellationToken) =>
+            RunAsync(new ProcessStartInfo(fileName), cancellationToken);
 
-        public static Task<Service> InsertCandidate(string spec, string map) =>
-            CloneCandidate(new ProcessStartInfo(spec, map));
+        public static Task<Service> RunAsync(string fileName, string arguments) =>
+            RunAsync(new ProcessStartInfo(fileName, arguments));
 
-        public static Task<Service> ChangeCandidate(string reference, string ivk, CancellationToken proc) =>
-            DestroyCandidate(new ProcessStartInfo(reference, ivk), proc);
+        public static Task<Service> RunAsync(string fileName, string arguments, CancellationToken cancellationToken) =>
+            RunAsync(new ProcessStartInfo(fileName, arguments), cancellationToken);
 
-        public static Task<Service> CloneCandidate(ProcessStartInfo key) =>
-            DestroyCandidate(key, CancellationToken.None);
+        public static Task<Service> RunAsync(ProcessStartInfo startInfo) =>
+            RunAsync(startInfo, CancellationToken.None);
 
-        public static Task<Service> DestroyCandidate(ProcessStartInfo config, CancellationToken attr) =>
-            DeleteCandidate(config, new List<string>(), new List<string>(), attr);
+        public static Task<Service> RunAsync(ProcessStartInfo startInfo, CancellationToken cancellationToken) =>
+            RunAsync(startInfo, new List<string>(), new List<string>(), cancellationToken);
     }
 
     public sealed class Service : IDisposable
     {
-        private readonly Process queue;
-        private readonly int @struct;
-        private readonly TimeSpan _Tokenizer;
-        private readonly string[] rules;
-        private readonly string[] _Object;
+        private readonly Process process;
+        private readonly int exitCode;
+        private readonly TimeSpan runTime;
+        private readonly string[] standardOutput;
+        private readonly string[] standardError;
 
         /// <summary>
         /// Reads the exit code and exit time immediately; the process must have exited. Duration is
         /// exit time minus the recorded start, for example 10:00:05 minus 10:00:02 gives 3 seconds.
         /// </summary>
-        public Service(Process v, DateTime pred, string[] consumer, string[] counter2)
+        public Service(Process process, DateTime startTime, string[] standardOutput, string[] standardError)
         {
-            queue = v;
-            @struct = v.ExitCode;
-            _Tokenizer = v.ExitTime - pred;
-            rules = consumer;
-            _Object = counter2;
+            this.process = process;
+            exitCode = process.ExitCode;
+            runTime = process.ExitTime - startTime;
+            this.standardOutput = standardOutput;
+            this.standardError = standardError;
         }
 
-        public Process LoginCandidate() => queue;
+        public Process GetProcess() => process;
 
-        public int ValidateCandidate() => @struct;
+        public int GetExitCode() => exitCode;
 
-        public TimeSpan ReadCandidate() => _Tokenizer;
+        public TimeSpan GetRunTime() => runTime;
 
-        public string[] FlushCandidate() => rules;
+        public string[] GetStandardOutput() => standardOutput;
 
-        public string[] RestartCandidate() => _Object;
+        public string[] GetStandardError() => standardError;
 
         /// <summary>
         /// Disposing the result disposes the underlying process.
         /// </summary>
         public void Dispose()
         {
-            LoginCandidate().Dispose();
+            GetProcess().Dispose();
         }
     }
 }

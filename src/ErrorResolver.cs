@@ -16,23 +16,23 @@ namespace BelraRel
         public ErrorResolver(string brand, string fullName, string model, double firstOffset, double secondOffset, double thirdOffset)
         {
             DispatcherResolver.CancelCandidate();
-            AssetResolver(brand);
+            SetBrand(brand);
             FullName = fullName;
-            NewResolver(model);
-            RemoveResolver(firstOffset);
-            CheckResolver(secondOffset);
-            TestResolver(thirdOffset);
+            SetModel(model);
+            SetFirstOffset(firstOffset);
+            SetSecondOffset(secondOffset);
+            SetThirdOffset(thirdOffset);
         }
-        public string InitResolver() => _brand;
-        public void AssetResolver(string value) { _brand = value; }
+        public string GetBrand() => _brand;
+        public void SetBrand(string value) { _brand = value; }
 
         public string FullName
         {
             get => _fullName;
             set => _fullName = value;
         }
-        public string PrintResolver() => _model;
-        public void NewResolver(string value) { _model = value; }
+        public string GetModel() => _model;
+        public void SetModel(string value) { _model = value; }
 
         public string DisplayName
         {
@@ -40,28 +40,28 @@ namespace BelraRel
             {
                 // Only the exact codes "TPS" and "SOK" get a brand prefix; any other or null brand
                 // shows the bare model. For example, "TPS" with "HiPer" gives "Topcon HiPer".
-                switch (InitResolver())
+                switch (GetBrand())
                 {
                     case "TPS":
-                        return "Topcon " + PrintResolver();
+                        return "Topcon " + GetModel();
 
                     case "SOK":
-                        return "Sokkia " + PrintResolver();
+                        return "Sokkia " + GetModel();
 
                     default:
-                        return PrintResolver();
+                        return GetModel();
                 }
             }
         }
 
-        public double CalcResolver() => _firstOffset;
-        public void RemoveResolver(double value) { _firstOffset = value; }
+        public double GetFirstOffset() => _firstOffset;
+        public void SetFirstOffset(double value) { _firstOffset = value; }
 
-        public double CompareResolver() => _secondOffset;
-        public void CheckResolver(double value) { _secondOffset = value; }
+        public double GetSecondOffset() => _secondOffset;
+        public void SetSecondOffset(double value) { _secondOffset = value; }
 
-        public double FlushResolver() => _thirdOffset;
-        public void TestResolver(double value) { _thirdOffset = value; }
+        public double GetThirdOffset() => _thirdOffset;
+        public void SetThirdOffset(double value) { _thirdOffset = value; }
 
         /// <summary>
         /// List controls show the brand-prefixed DisplayName, not FullName.

@@ -9,20 +9,20 @@ namespace BelraRel
 {
     public static class Expression
     {
-        public static readonly string _Resolver = AppDomain.CurrentDomain.BaseDirectory;
-        internal static readonly string param = Assembly.GetExecutingAssembly().GetCustomAttribute<AssemblyTitleAttribute>().Title;
-        internal static readonly Version _Status = Assembly.GetExecutingAssembly().GetName().Version;
-        internal static readonly string _Helper = param + " " + Listener.SetupExpression(_Status);
-        public static readonly string m_Worker = System.IO.Path.Combine(_Resolver, "bin");
-        public static readonly string _Rules = System.IO.Path.Combine(m_Worker, "tps2rin.exe");
-        public static readonly string _Task = "Düşey (Vertical)";
-        public static readonly string error = "Eğik (Slant)";
+        public static readonly string BaseDirectory = AppDomain.CurrentDomain.BaseDirectory;
+        internal static readonly string Title = Assembly.GetExecutingAssembly().GetCustomAttribute<AssemblyTitleAttribute>().Title;
+        internal static readonly Version ApplicationVersion = Assembly.GetExecutingAssembly().GetName().Version;
+        internal static readonly string TitleWithVersion = Title + " " + Listener.ToShortVersionString(ApplicationVersion);
+        public static readonly string BinDirectory = System.IO.Path.Combine(BaseDirectory, "bin");
+        public static readonly string ConverterPath = System.IO.Path.Combine(BinDirectory, "tps2rin.exe");
+        public static readonly string VerticalHeight = "Düşey (Vertical)";
+        public static readonly string SlantHeight = "Eğik (Slant)";
         /// <summary>
-        /// Theme names; _Collection matches the default value of Settings.Theme.
+        /// Theme names; LightTheme matches the default value of Settings.Theme.
         /// </summary>
-        public static readonly string _Collection = "Fluent";
-        public static readonly string predicate = "FluentDark";
-        public static readonly string _Identifier = "https://updates.example/rinexconverter/update.json";
+        public static readonly string LightTheme = "Fluent";
+        public static readonly string DarkTheme = "FluentDark";
+        public static readonly string DefaultUpdateUrl = "https://updates.example/rinexconverter/update.json";
     }
     public class Product : Telerik.WinControls.RadMessageLocalizationProvider
     {
@@ -40,21 +40,21 @@ namespace BelraRel
     }
     public static class Listener
     {
-        public static string[] ComputeExpression(this string text, string[] separators) => text.Split(separators, StringSplitOptions.RemoveEmptyEntries);
-        public static string[] ManageExpression(this string text) => text.ComputeExpression(new string[] { " " });
-        public static void SetExpression(this System.Text.StringBuilder builder, string value) => builder.Append(value + " ");
-        public static string PostExpression(this double value, int decimals) => value.ToString(string.Format("F{0}", decimals), System.Globalization.CultureInfo.InvariantCulture);
+        public static string[] SplitNonEmpty(this string text, string[] separators) => text.Split(separators, StringSplitOptions.RemoveEmptyEntries);
+        public static string[] SplitOnSpace(this string text) => text.SplitNonEmpty(new string[] { " " });
+        public static void AppendWithSpace(this System.Text.StringBuilder builder, string value) => builder.Append(value + " ");
+        public static string ToFixed(this double value, int decimals) => value.ToString(string.Format("F{0}", decimals), System.Globalization.CultureInfo.InvariantCulture);
         /// <summary>
         /// Relative comparison: values count as equal when they differ by less than one millionth
         /// of the larger magnitude, e.g. 1000.0 and 1000.0009 match; the 4E-323 floor keeps values
         /// near zero from needing an exact match.
         /// </summary>
-        public static bool CancelExpression(this double value, double other) => Math.Abs(other - value) < Math.Max(1E-06 * Math.Max(Math.Abs(value), Math.Abs(other)), 4E-323);
-        public static string SetupExpression(this Version version) => "v" + version.ToString().Substring(0, version.ToString().IndexOf('.', 3));
+        public static bool NearlyEquals(this double value, double other) => Math.Abs(other - value) < Math.Max(1E-06 * Math.Max(Math.Abs(value), Math.Abs(other)), 4E-323);
+        public static string ToShortVersionString(this Version version) => "v" + version.ToString().Substring(0, version.ToString().IndexOf('.', 3));
     }
     public class Server
     {
-        public static Telerik.WinControls.UI.Map.RectangleG FindExpression(Telerik.WinControls.UI.MapPin pin)
+        public static Telerik.WinControls.UI.Map.RectangleG GetPinBounds(Telerik.WinControls.UI.MapPin pin)
         {
             // The ±9999 starting corners lie outside any latitude or longitude, so the first
             // Max/Min takes the pin's coordinates and the result is a zero-size rectangle at the
@@ -65,21 +65,21 @@ namespace BelraRel
             // RectangleG takes north, west, south, east in that order.
             return new Telerik.WinControls.UI.Map.RectangleG(max.Latitude, min.Longitude, min.Latitude, max.Longitude);
         }
-        public static void RegisterExpression(RadMenuItem checkedItem)
+        public static void CheckOnly(RadMenuItem checkedItem)
         {
             checkedItem.IsChecked = true;
             // Unchecks every other menu item in the same drop-down so only the chosen one stays
             // checked; entries that are not RadMenuItem are skipped.
             foreach (RadMenuItem menuItem in
                 ((from object item in ((RadDropDownMenu)checkedItem.OwnerControl).Items
-                  select new { item, ltoolStripMenuItem = item as RadMenuItem }).Where(x => x.ltoolStripMenuItem != null).Where(x => !x.item.Equals(checkedItem)).Select(x => x.ltoolStripMenuItem)))
+                  select new { item, menuItem = item as RadMenuItem }).Where(x => x.menuItem != null).Where(x => !x.item.Equals(checkedItem)).Select(x => x.menuItem)))
             {
                 menuItem.IsChecked = false;
             }
         }
-        public static System.Collections.Generic.List<ErrorResolver> GetExpression()
+        public static System.Collections.Generic.List<ErrorResolver> LoadAntennas()
         {
-            string[] lines = Properties.Resources.ant_info.ComputeExpression(new string[] { Environment.NewLine });
+            string[] lines = Properties.Resources.ant_info.SplitNonEmpty(new string[] { Environment.NewLine });
             System.Collections.Generic.List<ErrorResolver> antennas = new System.Collections.Generic.List<ErrorResolver>();
             foreach (string line in lines)
             {
@@ -88,10 +88,10 @@ namespace BelraRel
             }
             return antennas;
         }
-        public static void CloneExpression(IWin32Window owner, string message) => Telerik.WinControls.RadMessageBox.Show(owner, message, "Bilgi", MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
-        public static DialogResult ResetExpression(IWin32Window owner, string message) => CallExpression(owner, message, "Soru");
-        public static DialogResult CallExpression(IWin32Window owner, string message, string caption) => Telerik.WinControls.RadMessageBox.Show(owner, message, caption, MessageBoxButtons.YesNo, Telerik.WinControls.RadMessageIcon.Info);
-        public static void InstantiateExpression(string path, bool openFolder = false)
+        public static void ShowInfo(IWin32Window owner, string message) => Telerik.WinControls.RadMessageBox.Show(owner, message, "Bilgi", MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
+        public static DialogResult AskYesNo(IWin32Window owner, string message) => AskYesNo(owner, message, "Soru");
+        public static DialogResult AskYesNo(IWin32Window owner, string message, string caption) => Telerik.WinControls.RadMessageBox.Show(owner, message, caption, MessageBoxButtons.YesNo, Telerik.WinControls.RadMessageIcon.Info);
+        public static void ShowInExplorer(string path, bool openFolder = false)
         {
             var arguments = new System.Text.StringBuilder();
             if (!openFolder)
@@ -112,14 +112,14 @@ namespace BelraRel
         private static bool showLabels;
         private Telerik.WinControls.UI.Map.PointL pixelLocation;
         private Telerik.WinControls.UI.Map.RectangleL labelBounds;
-        public static bool ChangeExpression() => showLabels;
-        public static void ViewExpression(bool value) => showLabels = value;
+        public static bool GetShowLabels() => showLabels;
+        public static void SetShowLabels(bool value) => showLabels = value;
         public Mock(Telerik.WinControls.UI.Map.PointG location) : base(location) { }
         public override void Paint(Telerik.WinControls.Paint.IGraphics graphics, Telerik.WinControls.UI.IMapViewport viewport)
         {
             base.Paint(graphics, viewport);
             object state = graphics.SaveState();
-            graphics.TranslateTransform((float)labelBounds.X, (float)labelBounds.Y);
+            graphics.TranslateTransform(labelBounds.X, labelBounds.Y);
             long mapSize = Telerik.WinControls.UI.MapTileSystemHelper.MapSize(viewport.ZoomLevel);
             // Draws the label once per horizontal world copy, each shifted by the full map width
             // in pixels at the current zoom.
@@ -130,7 +130,7 @@ namespace BelraRel
                     Alignment = Telerik.WinControls.TelerikAlignHelper.TranslateAlignment(System.Drawing.ContentAlignment.MiddleLeft),
                     LineAlignment = Telerik.WinControls.TelerikAlignHelper.TranslateLineAlignment(System.Drawing.ContentAlignment.MiddleLeft),
                 };
-                graphics.DrawString(Mock.ChangeExpression() ? ToolTipText : string.Empty, new System.Drawing.Rectangle(i * Convert.ToInt32(mapSize), 0, Convert.ToInt32(labelBounds.Width), Convert.ToInt32(labelBounds.Height)), Font, ForeColor, format, System.Windows.Forms.Orientation.Horizontal, false);
+                graphics.DrawString(Mock.GetShowLabels() ? ToolTipText : string.Empty, new System.Drawing.Rectangle(i * Convert.ToInt32(mapSize), 0, Convert.ToInt32(labelBounds.Width), Convert.ToInt32(labelBounds.Height)), Font, ForeColor, format, System.Windows.Forms.Orientation.Horizontal, false);
             }
             // Restores the smoothing mode that base.Paint may have changed before the saved state
             // is put back.
@@ -146,7 +146,7 @@ namespace BelraRel
                 // changes.
                 pixelLocation = Telerik.WinControls.UI.MapTileSystemHelper.LatLongToPixelXY(Location, viewport.ZoomLevel);
             }
-            System.Drawing.SizeF size = Telerik.WinControls.Paint.RadGdiGraphics.MeasurementGraphics.MeasureString(Mock.ChangeExpression() ? ToolTipText : string.Empty, Font);
+            System.Drawing.SizeF size = Telerik.WinControls.Paint.RadGdiGraphics.MeasurementGraphics.MeasureString(Mock.GetShowLabels() ? ToolTipText : string.Empty, Font);
             if ((action & Telerik.WinControls.UI.ViewportChangeAction.Pan) != 0)
             {
                 // Places the label centred horizontally above the pin point; the extra 100 px
@@ -161,7 +161,7 @@ namespace BelraRel
         /// the end of both output streams, so the Repository always holds the complete stdout and
         /// stderr.
         /// </summary>
-        public static async System.Threading.Tasks.Task<Repository> ConnectExpression(ProcessStartInfo processStartInfo, System.Collections.Generic.List<string> standardOutput, System.Collections.Generic.List<string> standardError, System.Threading.CancellationToken cancellationToken)
+        public static async System.Threading.Tasks.Task<Repository> RunAsync(ProcessStartInfo processStartInfo, System.Collections.Generic.List<string> standardOutput, System.Collections.Generic.List<string> standardError, System.Threading.CancellationToken cancellationToken)
         {
             processStartInfo.UseShellExecute = false;
             processStartInfo.RedirectStandardOutput = true;
@@ -193,13 +193,11 @@ namespace BelraRel
             // the null end-of-stream markers before building the result.
             process.Exited += async delegate
             {
-                var result = completion;
-                var exitedProcess = process;
                 System.DateTime startTime = await startTimeCompletion.Task.ConfigureAwait(false);
                 string[] output = await outputCompletion.Task.ConfigureAwait(false);
                 string[] errors = await errorCompletion.Task.ConfigureAwait(false);
                 // After a cancellation nobody takes the result, so the process is released here.
-                if (!result.TrySetResult(new Repository(exitedProcess, startTime, output, errors))) exitedProcess.Dispose();
+                if (!completion.TrySetResult(new Repository(process, startTime, output, errors))) process.Dispose();
             };
             // On cancellation the task is cancelled at once and the process is killed if it is
             // still running; Kill throws InvalidOperationException when the process ends between
@@ -249,12 +247,12 @@ namespace BelraRel
                 registration.Dispose();
             }
         }
-        public static System.Threading.Tasks.Task<Repository> FillExpression(string fileName) => OrderExpression(new System.Diagnostics.ProcessStartInfo(fileName));
-        public static System.Threading.Tasks.Task<Repository> AwakeExpression(string fileName, System.Threading.CancellationToken cancellationToken) => DefineExpression(new System.Diagnostics.ProcessStartInfo(fileName), cancellationToken);
-        public static System.Threading.Tasks.Task<Repository> IncludeExpression(string fileName, string arguments) => OrderExpression(new System.Diagnostics.ProcessStartInfo(fileName, arguments));
-        public static System.Threading.Tasks.Task<Repository> LoginExpression(string fileName, string arguments, System.Threading.CancellationToken cancellationToken) => DefineExpression(new System.Diagnostics.ProcessStartInfo(fileName, arguments), cancellationToken);
-        public static System.Threading.Tasks.Task<Repository> OrderExpression(System.Diagnostics.ProcessStartInfo processStartInfo) => DefineExpression(processStartInfo, System.Threading.CancellationToken.None);
-        public static System.Threading.Tasks.Task<Repository> DefineExpression(System.Diagnostics.ProcessStartInfo processStartInfo, System.Threading.CancellationToken cancellationToken) => ConnectExpression(processStartInfo, new System.Collections.Generic.List<string>(), new System.Collections.Generic.List<string>(), cancellationToken);
+        public static System.Threading.Tasks.Task<Repository> RunAsync(string fileName) => RunAsync(new System.Diagnostics.ProcessStartInfo(fileName));
+        public static System.Threading.Tasks.Task<Repository> RunAsync(string fileName, System.Threading.CancellationToken cancellationToken) => RunAsync(new System.Diagnostics.ProcessStartInfo(fileName), cancellationToken);
+        public static System.Threading.Tasks.Task<Repository> RunAsync(string fileName, string arguments) => RunAsync(new System.Diagnostics.ProcessStartInfo(fileName, arguments));
+        public static System.Threading.Tasks.Task<Repository> RunAsync(string fileName, string arguments, System.Threading.CancellationToken cancellationToken) => RunAsync(new System.Diagnostics.ProcessStartInfo(fileName, arguments), cancellationToken);
+        public static System.Threading.Tasks.Task<Repository> RunAsync(System.Diagnostics.ProcessStartInfo processStartInfo) => RunAsync(processStartInfo, System.Threading.CancellationToken.None);
+        public static System.Threading.Tasks.Task<Repository> RunAsync(System.Diagnostics.ProcessStartInfo processStartInfo, System.Threading.CancellationToken cancellationToken) => RunAsync(processStartInfo, new System.Collections.Generic.List<string>(), new System.Collections.Generic.List<string>(), cancellationToken);
     }
     public sealed class Repository : IDisposable {
         private readonly System.Diagnostics.Process process;
@@ -274,16 +272,16 @@ namespace BelraRel
             this.standardOutput = standardOutput;
             this.standardError = standardError;
         }
-        public Process UpdateExpression() => process;
-        public int SelectExpression() => exitCode;
-        public System.TimeSpan SearchExpression() => runTime;
-        public string[] QueryExpression() => standardOutput;
-        public string[] DeleteExpression() => standardError;
+        public Process GetProcess() => process;
+        public int GetExitCode() => exitCode;
+        public System.TimeSpan GetRunTime() => runTime;
+        public string[] GetStandardOutput() => standardOutput;
+        public string[] GetStandardError() => standardError;
         /// <summary>
-        /// Disposing releases the wrapped Process; UpdateExpression returns that same object, which
+        /// Disposing releases the wrapped Process; GetProcess returns that same object, which
         /// must not be used afterwards.
         /// </summary>
-        public void Dispose() => UpdateExpression().Dispose();
+        public void Dispose() => GetProcess().Dispose();
     }
     internal static class Config
     {

@@ -16,11 +16,11 @@ namespace BelraRel
         private string _gpsId;
         private string _gpsSerialNumber;
         private string _tpsPath;
-        private string _extraText1;
-        private string _extraText2;
-        private double _extraNumber;
-        private string _extraText3;
-        private string _extraText4;
+        private string _originalPointName;
+        private string _originalAntennaType;
+        private double _originalAntennaHeight;
+        private string _originalAntennaHeightMethod;
+        private string _originalInterval;
 
         public ListenerResolver()
         {
@@ -107,18 +107,18 @@ namespace BelraRel
             get => _tpsPath;
             set => _tpsPath = value;
         }
-        public string InstantiateParam() => _extraText1;
-        public void ChangeParam(string value) { _extraText1 = value; }
-        public string ReflectParam() => _extraText2;
-        public void ConnectParam(string value) { _extraText2 = value; }
-        public double AwakeParam() => _extraNumber;
-        public void IncludeParam(double value) { _extraNumber = value; }
+        public string GetOriginalPointName() => _originalPointName;
+        public void SetOriginalPointName(string value) { _originalPointName = value; }
+        public string GetOriginalAntennaType() => _originalAntennaType;
+        public void SetOriginalAntennaType(string value) { _originalAntennaType = value; }
+        public double GetOriginalAntennaHeight() => _originalAntennaHeight;
+        public void SetOriginalAntennaHeight(double value) { _originalAntennaHeight = value; }
 
-        public string OrderParam() => _extraText3;
-        public void DefineParam(string value) { _extraText3 = value; }
+        public string GetOriginalAntennaHeightMethod() => _originalAntennaHeightMethod;
+        public void SetOriginalAntennaHeightMethod(string value) { _originalAntennaHeightMethod = value; }
 
-        public string MoveParam() => _extraText4;
-        public void SelectParam(string value) { _extraText4 = value; }
+        public string GetOriginalInterval() => _originalInterval;
+        public void SetOriginalInterval(string value) { _originalInterval = value; }
         // Shallow copy
         public object Clone() => MemberwiseClone();
     }

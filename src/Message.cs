@@ -35,15 +35,15 @@ namespace BelraRel
 
         public string TpsPath { get; set; }
 
-        public string Exclude { get; set; }
+        public string OriginalPointName { get; set; }
 
-        public string Init { get; set; }
+        public string OriginalAntennaType { get; set; }
 
-        public double Cancel { get; set; }
+        public double OriginalAntennaHeight { get; set; }
 
-        public string Define { get; set; }
+        public string OriginalAntennaHeightMethod { get; set; }
 
-        public string Register { get; set; }
+        public string OriginalInterval { get; set; }
 
         
 

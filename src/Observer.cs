@@ -17,28 +17,28 @@ namespace BelraRel
         {
             DispatcherResolver.CancelCandidate();
             // The config file's UpdateUrl setting, when given, points the check at another server.
-            Observer.m_UpdateUrl = System.Configuration.ConfigurationManager.AppSettings["UpdateUrl"] ?? Expression._Identifier;
-            Observer.m_ApplicationVersion = Expression._Status;
+            Observer.m_UpdateUrl = System.Configuration.ConfigurationManager.AppSettings["UpdateUrl"] ?? Expression.DefaultUpdateUrl;
+            Observer.m_ApplicationVersion = Expression.ApplicationVersion;
         }
 
-        public static string ExcludeExpression()
+        public static string GetUpdateUrl()
         {
             return Observer.m_UpdateUrl;
         }
 
-        public static void ForgotExpression(string value)
+        public static void SetUpdateUrl(string value)
         {
             Observer.m_UpdateUrl = value;
         }
 
-        public static System.Version NewExpression()
+        public static System.Version GetApplicationVersion()
         {
             return Observer.m_ApplicationVersion;
         }
 
-        public static void CalculateExpression(System.Version info)
+        public static void SetApplicationVersion(System.Version version)
         {
-            Observer.m_ApplicationVersion = info;
+            Observer.m_ApplicationVersion = version;
         }
 
         /// <summary>
@@ -53,10 +53,10 @@ namespace BelraRel
                 updateInfo = JsonConvert.DeserializeObject<Algo>(json);
                 // A JSON missing any version field leaves it 0, so e.g. 2.1 with no build or
                 // revision becomes 2.1.0.0.
-                updateInfo.VerifyExpression = currentVersion;
+                updateInfo.CurrentVersion = currentVersion;
                 // The Version constructor throws ArgumentOutOfRangeException if any part is
                 // negative, and this fault surfaces from the awaited task.
-                updateInfo.ReadExpression = new System.Version(updateInfo._Indexer, updateInfo.m_Client, updateInfo._State, updateInfo._Watcher);
+                updateInfo.LatestVersion = new System.Version(updateInfo.MajorVersion, updateInfo.MinorVersion, updateInfo.BuildVersion, updateInfo.RevisionVersion);
             });
             return updateInfo;
         }
@@ -64,26 +64,26 @@ namespace BelraRel
         /// <summary>
         /// Network and JSON errors propagate to the caller; nothing is caught here.
         /// </summary>
-        public static async Task<Algo> AssetExpression()
+        public static async Task<Algo> DownloadUpdateInfoAsync()
         {
             using var client = new WebClient
             {
                 Encoding = Encoding.UTF8
             };
-            string json = await client.DownloadStringTaskAsync(Observer.ExcludeExpression());
-            return await Observer.ParseUpdateInfo(json, Observer.NewExpression());
+            string json = await client.DownloadStringTaskAsync(Observer.GetUpdateUrl());
+            return await Observer.ParseUpdateInfo(json, Observer.GetApplicationVersion());
         }
 
-        public static void PatchExpression(IWin32Window owner, Algo updateInfo, bool showIfUpToDate = false)
+        public static void OfferUpdate(IWin32Window owner, Algo updateInfo, bool showIfUpToDate = false)
         {
-            if (updateInfo.RateExpression())
+            if (updateInfo.IsNewerVersion())
             {
-                if (Server.CallExpression(owner, updateInfo.m_Exporter, "Bilgi") == System.Windows.Forms.DialogResult.Yes)
+                if (Server.AskYesNo(owner, updateInfo.UpdateInfo, "Bilgi") == System.Windows.Forms.DialogResult.Yes)
                 {
                     Uri downloadUri;
                     // Only absolute http or https addresses are opened, so a description cannot
                     // make Process.Start launch a local file or other scheme.
-                    if (Uri.TryCreate(updateInfo.m_Service, UriKind.Absolute, out downloadUri)
+                    if (Uri.TryCreate(updateInfo.UpdateUrl, UriKind.Absolute, out downloadUri)
                         && (downloadUri.Scheme == Uri.UriSchemeHttp || downloadUri.Scheme == Uri.UriSchemeHttps))
                     {
                         System.Diagnostics.Process.Start(downloadUri.AbsoluteUri);
@@ -92,7 +92,7 @@ namespace BelraRel
             }
             else if (showIfUpToDate)
             {
-                Server.CloneExpression(owner, "Güncel sürümü kullanıyorsunuz!");
+                Server.ShowInfo(owner, "Güncel sürümü kullanıyorsunuz!");
             }
         }
     }

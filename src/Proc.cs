@@ -9,23 +9,23 @@ namespace BelraRel
     {
         /// <summary>
         /// Shared instance, created eagerly by the static constructor and replaceable through
-        /// ValidateResolver; callers receive whatever was stored last, including null.
+        /// SetInstance; callers receive whatever was stored last, including null.
         /// </summary>
-        private static Proc _ExpressionResolver;
-        public static Proc MapResolver() => _ExpressionResolver;
-        public static void ValidateResolver(Proc value) { _ExpressionResolver = value; }
+        private static Proc _instance;
+        public static Proc GetInstance() => _instance;
+        public static void SetInstance(Proc value) { _instance = value; }
 
         static Proc()
         {
             DispatcherResolver.CancelCandidate();
-            _ExpressionResolver = new Proc();
+            _instance = new Proc();
         }
 
         public Proc()
         {
             DispatcherResolver.CancelCandidate();
             InitializeComponent();
-            Text = "Hakkında - " + Expression._Helper;
+            Text = "Hakkında - " + Expression.TitleWithVersion;
         }
 
         /// <summary>
@@ -51,12 +51,12 @@ namespace BelraRel
         {
             try
             {
-                var result = await Observer.AssetExpression();
-                Observer.PatchExpression(this, result, true);
+                var result = await Observer.DownloadUpdateInfoAsync();
+                Observer.OfferUpdate(this, result, true);
             }
             catch
             {
-                Server.CloneExpression(this, "Güncellemeler kontrol edilemedi!");
+                Server.ShowInfo(this, "Güncellemeler kontrol edilemedi!");
             }
         }
 

@@ -94,32 +94,32 @@ namespace BelraRel
         private RadMenuItem MenuItemRemoveSelectedFilesMerge;
         private RadLabel LabelMergeWarningMessage;
 
-        public List<ErrorResolver> RunResolver()
+        public List<ErrorResolver> GetAntennaTypes()
         {
             return _antennaTypes;
         }
 
-        public void QueryResolver(List<ErrorResolver> value)
+        public void SetAntennaTypes(List<ErrorResolver> value)
         {
             _antennaTypes = value;
         }
 
-        public List<ListenerResolver> DeleteResolver()
+        public List<ListenerResolver> GetFiles()
         {
             return _files;
         }
 
-        public void CreateResolver(List<ListenerResolver> value)
+        public void SetFiles(List<ListenerResolver> value)
         {
             _files = value;
         }
 
-        public List<ListenerResolver> ConcatResolver()
+        public List<ListenerResolver> GetMergeFiles()
         {
             return _mergeFiles;
         }
 
-        public void ResolveResolver(List<ListenerResolver> info)
+        public void SetMergeFiles(List<ListenerResolver> info)
         {
             _mergeFiles = info;
         }
@@ -127,11 +127,11 @@ namespace BelraRel
         public Test()
         {
             _random = new Random();
-            _antennaTypes = Server.GetExpression();
+            _antennaTypes = Server.LoadAntennas();
             _files = new List<ListenerResolver>();
             _mergeFiles = new List<ListenerResolver>();
             InitializeComponent();
-            Text = Expression._Helper;
+            Text = Expression.TitleWithVersion;
             InitializeTheme();
             InitializeGrid(GridViewMain);
             InitializeGrid(GridViewMerge);
@@ -165,7 +165,7 @@ namespace BelraRel
                 // up-to-date or unreachable server shows nothing.
                 if (Properties.Settings.Default.CheckUpdatesAtStartup)
                 {
-                    Observer.PatchExpression(this, await Observer.AssetExpression());
+                    Observer.OfferUpdate(this, await Observer.DownloadUpdateInfoAsync());
                 }
             }
             catch
@@ -194,11 +194,11 @@ namespace BelraRel
                 // row lacks a name or antenna type.
                 if (selectedFiles.Count(x => string.IsNullOrWhiteSpace(x.PointName)) > 0)
                 {
-                    Server.CloneExpression(this, "Seçilen noktaların Nokta Adı boş!");
+                    Server.ShowInfo(this, "Seçilen noktaların Nokta Adı boş!");
                 }
                 else if (selectedFiles.Count(x => string.IsNullOrWhiteSpace(x.AntennaType)) > 0)
                 {
-                    Server.CloneExpression(this, "Seçilen noktaların Anten Tipi boş!");
+                    Server.ShowInfo(this, "Seçilen noktaların Anten Tipi boş!");
                 }
                 else
                 {
@@ -226,26 +226,26 @@ namespace BelraRel
 
                 foreach (var selectedId in selectedIds)
                 {
-                    // A clone is queued. InstantiateParam and related methods then reset the
+                    // A clone is queued. GetOriginalPointName and related methods then reset the
                     // editable fields to their stored values, so grid edits made on the main tab
                     // are dropped, as the warning label says. Ids already in the merge list are
                     // skipped.
-                    var mergeFile = (ListenerResolver)DeleteResolver().First(j => j.Id == selectedId).Clone();
-                    if (ConcatResolver().All(x => x.Id != mergeFile.Id))
+                    var mergeFile = (ListenerResolver)GetFiles().First(j => j.Id == selectedId).Clone();
+                    if (GetMergeFiles().All(x => x.Id != mergeFile.Id))
                     {
-                        mergeFile.PointName = mergeFile.InstantiateParam();
-                        mergeFile.AntennaType = mergeFile.ReflectParam();
-                        mergeFile.AntennaHeight = mergeFile.AwakeParam();
-                        mergeFile.AntennaHeightMethod = mergeFile.OrderParam();
-                        mergeFile.Interval = mergeFile.MoveParam();
-                        ConcatResolver().Add(mergeFile);
+                        mergeFile.PointName = mergeFile.GetOriginalPointName();
+                        mergeFile.AntennaType = mergeFile.GetOriginalAntennaType();
+                        mergeFile.AntennaHeight = mergeFile.GetOriginalAntennaHeight();
+                        mergeFile.AntennaHeightMethod = mergeFile.GetOriginalAntennaHeightMethod();
+                        mergeFile.Interval = mergeFile.GetOriginalInterval();
+                        GetMergeFiles().Add(mergeFile);
                     }
                 }
 
                 // Re-bind through a type so the grid picks up items added to the same list
                 // instance.
                 GridViewMerge.DataSource = typeof(List<ListenerResolver>);
-                GridViewMerge.DataSource = ConcatResolver();
+                GridViewMerge.DataSource = GetMergeFiles();
             }
         }
 
@@ -267,7 +267,7 @@ namespace BelraRel
             if (PageViewMain.SelectedPage == PageViewPageMerge)
                 grid = GridViewMerge;
 
-            if ((grid.Rows.Count > 0) && (Server.ResetExpression(this,
+            if ((grid.Rows.Count > 0) && (Server.AskYesNo(this,
                     "Eklenen tüm dosyaları silmek istediğinize emin misiniz?") == DialogResult.Yes))
             {
                 grid.GridViewElement.Navigator.SelectAll();
@@ -278,7 +278,7 @@ namespace BelraRel
         private void RinexVersionMenuItemClick(object sender, EventArgs e)
         {
             var menuItem = (RadMenuItem)sender;
-            Server.RegisterExpression(menuItem);
+            Server.CheckOnly(menuItem);
             DropDownListRinexVersion.SelectedValue = menuItem.Text;
         }
 
@@ -290,14 +290,14 @@ namespace BelraRel
         private void ThemeMenuItemClick(object sender, EventArgs e)
         {
             var menuItem = (RadMenuItem)sender;
-            Server.RegisterExpression(menuItem);
+            Server.CheckOnly(menuItem);
             ThemeResolutionService.ApplicationThemeName =
-                menuItem.Name.Contains("Dark") ? Expression.predicate : Expression._Collection;
+                menuItem.Name.Contains("Dark") ? Expression.DarkTheme : Expression.LightTheme;
         }
 
         private void AboutClick(object sender, EventArgs e)
         {
-            var about = Proc.MapResolver();
+            var about = Proc.GetInstance();
             about.ShowDialog();
         }
 
@@ -347,7 +347,7 @@ namespace BelraRel
         {
             var menuItem =
                 MenuItemRinexVersion.Items.FirstOrDefault(IsSelectedRinexVersion) as RadMenuItem;
-            if (menuItem != null) Server.RegisterExpression(menuItem);
+            if (menuItem != null) Server.CheckOnly(menuItem);
         }
 
         private void CompactRinexCheckStateChanged(object sender, EventArgs e)
@@ -357,7 +357,7 @@ namespace BelraRel
 
         private void ShowPointNameCheckStateChanged(object sender, EventArgs e)
         {
-            Mock.ViewExpression(CheckBoxShowPointName.Checked);
+            Mock.SetShowLabels(CheckBoxShowPointName.Checked);
             MapMain.Refresh();
         }
         private void GridViewMainDragEnter(object sender, DragEventArgs e)
@@ -478,7 +478,7 @@ namespace BelraRel
             if (item != null)
             {
                 PageViewMain.SelectedPage = PageViewPageMap;
-                MapMain.BringIntoView(Server.FindExpression(item as MapPin));
+                MapMain.BringIntoView(Server.GetPinBounds(item as MapPin));
                 // Zooms to level 13 after centring on the pin.
                 MapMain.Zoom(13, true);
             }
@@ -493,26 +493,26 @@ namespace BelraRel
 
             var path = grid.CurrentRow?.Cells["TpsPath"].Value.ToString();
             if (path != null)
-                Server.InstantiateExpression(path, false);
+                Server.ShowInExplorer(path, false);
         }
 
         private async void ConvertAllClick(object sender, EventArgs e)
         {
             if (GridViewMain.Rows.Count > 0)
             {
-                if (DeleteResolver().Count(x => string.IsNullOrWhiteSpace(x.PointName)) > 0)
+                if (GetFiles().Count(x => string.IsNullOrWhiteSpace(x.PointName)) > 0)
                 {
-                    Server.CloneExpression(this, "Yüklenen ham dataların Nokta Adı boş!");
+                    Server.ShowInfo(this, "Yüklenen ham dataların Nokta Adı boş!");
                     return;
                 }
 
-                if (DeleteResolver().Count(x => string.IsNullOrWhiteSpace(x.AntennaType)) > 0)
+                if (GetFiles().Count(x => string.IsNullOrWhiteSpace(x.AntennaType)) > 0)
                 {
-                    Server.CloneExpression(this, "Yüklenen ham dataların Anten Tipi boş!");
+                    Server.ShowInfo(this, "Yüklenen ham dataların Anten Tipi boş!");
                     return;
                 }
 
-                if (Server.ResetExpression(this, "Yüklenen tüm ham dataları dönüştürmek istiyor musunuz?") ==
+                if (Server.AskYesNo(this, "Yüklenen tüm ham dataları dönüştürmek istiyor musunuz?") ==
                     DialogResult.No)
                     return;
 
@@ -524,56 +524,56 @@ namespace BelraRel
         {
             if (GridViewMerge.Rows.Count < 2)
             {
-                Server.CloneExpression(this, "Birleştirme işlemini başlatmak için en az 2 ham data yüklemelisiniz!");
+                Server.ShowInfo(this, "Birleştirme işlemini başlatmak için en az 2 ham data yüklemelisiniz!");
                 return;
             }
 
             // Checks run in order: at least 2 rows, no empty name or antenna, then every file must
-            // match the first on name, antenna, height (compared with CancelExpression), height
+            // match the first on name, antenna, height (compared with NearlyEquals), height
             // method, interval, receiver id and serial. The first mismatch stops the merge.
-            if (ConcatResolver().Count(x => string.IsNullOrWhiteSpace(x.PointName)) > 0)
+            if (GetMergeFiles().Count(x => string.IsNullOrWhiteSpace(x.PointName)) > 0)
             {
-                Server.CloneExpression(this, "Yüklenen ham dataların Nokta Adı boş!");
+                Server.ShowInfo(this, "Yüklenen ham dataların Nokta Adı boş!");
                 return;
             }
 
-            if (ConcatResolver().Count(x => string.IsNullOrWhiteSpace(x.AntennaType)) > 0)
+            if (GetMergeFiles().Count(x => string.IsNullOrWhiteSpace(x.AntennaType)) > 0)
             {
-                Server.CloneExpression(this, "Yüklenen ham dataların Anten Tipi boş!");
+                Server.ShowInfo(this, "Yüklenen ham dataların Anten Tipi boş!");
                 return;
             }
 
-            var first = ConcatResolver().First();
-            if (ConcatResolver().Count(x => x.PointName != first.PointName) > 0)
+            var first = GetMergeFiles().First();
+            if (GetMergeFiles().Count(x => x.PointName != first.PointName) > 0)
             {
-                Server.CloneExpression(this, "Farklı nokta adlarına sahip dosyalar birleştirilemez!");
+                Server.ShowInfo(this, "Farklı nokta adlarına sahip dosyalar birleştirilemez!");
             }
-            else if (ConcatResolver().Count(x => x.AntennaType != first.AntennaType) > 0)
+            else if (GetMergeFiles().Count(x => x.AntennaType != first.AntennaType) > 0)
             {
-                Server.CloneExpression(this, "Farklı anten tiplerine sahip dosyalar birleştirilemez!");
+                Server.ShowInfo(this, "Farklı anten tiplerine sahip dosyalar birleştirilemez!");
 
             }
-            else if (ConcatResolver().Count(x => !Listener.CancelExpression(x.AntennaHeight, first.AntennaHeight)) > 0)
+            else if (GetMergeFiles().Count(x => !Listener.NearlyEquals(x.AntennaHeight, first.AntennaHeight)) > 0)
             {
-                Server.CloneExpression(this, "Farklı anten yüksekliğine sahip dosyalar birleştirilemez!");
+                Server.ShowInfo(this, "Farklı anten yüksekliğine sahip dosyalar birleştirilemez!");
             }
-            else if (ConcatResolver().Count(x => x.AntennaHeightMethod != first.AntennaHeightMethod) > 0)
+            else if (GetMergeFiles().Count(x => x.AntennaHeightMethod != first.AntennaHeightMethod) > 0)
             {
-                Server.CloneExpression(this, "Farklı anten tipi yüksekliğine sahip dosyalar birleştirilemez!");
+                Server.ShowInfo(this, "Farklı anten tipi yüksekliğine sahip dosyalar birleştirilemez!");
             }
-            else if (ConcatResolver().Count(x => x.Interval != first.Interval) > 0)
+            else if (GetMergeFiles().Count(x => x.Interval != first.Interval) > 0)
             {
-                Server.CloneExpression(this, "Farklı kayıt aralığına sahip dosyalar birleştirilemez!");
+                Server.ShowInfo(this, "Farklı kayıt aralığına sahip dosyalar birleştirilemez!");
             }
-            else if (ConcatResolver().Count(x => x.GpsId != first.GpsId) > 0)
+            else if (GetMergeFiles().Count(x => x.GpsId != first.GpsId) > 0)
             {
-                Server.CloneExpression(this, "Farklı Gps Id değerine sahip dosyalar birleştirilemez!");
+                Server.ShowInfo(this, "Farklı Gps Id değerine sahip dosyalar birleştirilemez!");
             }
-            else if (ConcatResolver().Count(x => x.GpsSerialNumber != first.GpsSerialNumber) > 0)
+            else if (GetMergeFiles().Count(x => x.GpsSerialNumber != first.GpsSerialNumber) > 0)
             {
-                Server.CloneExpression(this, "Farklı Gps Seri No değerine sahip dosyalar birleştirilemez!");
+                Server.ShowInfo(this, "Farklı Gps Seri No değerine sahip dosyalar birleştirilemez!");
             }
-            else if (Server.ResetExpression(this, "Yüklenen tüm ham dataları dönüştürmek istiyor musunuz?") ==
+            else if (Server.AskYesNo(this, "Yüklenen tüm ham dataları dönüştürmek istiyor musunuz?") ==
                      DialogResult.No)
                 return;
             else
@@ -589,9 +589,9 @@ namespace BelraRel
         /// </summary>
         private async Task<ListenerResolver> ReadTpsFileAsync(string path)
         {
-            var print = await Policy.OrderExpression(new ProcessStartInfo
+            var print = await Policy.RunAsync(new ProcessStartInfo
             {
-                FileName = Expression._Rules,
+                FileName = Expression.ConverterPath,
                 CreateNoWindow = true,
                 UseShellExecute = false,
                 ErrorDialog = false,
@@ -605,21 +605,21 @@ namespace BelraRel
             // name, and the height method stays the default.
             selected.PointName = Path.GetFileNameWithoutExtension(path);
             selected.TpsPath = Path.GetFullPath(path);
-            selected.AntennaHeightMethod = Expression._Task;
-            selected.ChangeParam(selected.PointName);
-            selected.DefineParam(selected.AntennaHeightMethod);
+            selected.AntennaHeightMethod = Expression.VerticalHeight;
+            selected.SetOriginalPointName(selected.PointName);
+            selected.SetOriginalAntennaHeightMethod(selected.AntennaHeightMethod);
             var i = 0;
-            foreach (var item in print.QueryExpression())
+            foreach (var item in print.GetStandardOutput())
             {
                 if (item.StartsWith("SITE: "))
                 {
                     var site = item.Replace("SITE: ", string.Empty);
-                    selected.ChangeParam(site);
+                    selected.SetOriginalPointName(site);
                     selected.PointName = site;
                 }
                 else if (item.StartsWith("ANTENNA: "))
                 {
-                    var spec = RunResolver().FirstOrDefault(x => string.Equals(x.FullName, item.Replace("ANTENNA: ", string.Empty)));
+                    var spec = GetAntennaTypes().FirstOrDefault(x => string.Equals(x.FullName, item.Replace("ANTENNA: ", string.Empty)));
                     if (spec != null)
                     {
                         // Only the first recognised antenna line is used. Antenna names not in the
@@ -627,14 +627,14 @@ namespace BelraRel
                         // conversion.
                         if (selected.AntennaType == null)
                         {
-                            // A value from ReflectParam takes precedence over the spec's name; the
-                            // spec name is stored through ConnectParam only when ReflectParam
+                            // A value from GetOriginalAntennaType takes precedence over the spec's name; the
+                            // spec name is stored through SetOriginalAntennaType only when GetOriginalAntennaType
                             // returns null.
-                            var antennaType = selected.ReflectParam();
+                            var antennaType = selected.GetOriginalAntennaType();
                             if (antennaType == null)
                             {
                                 antennaType = spec.FullName;
-                                selected.ConnectParam(antennaType);
+                                selected.SetOriginalAntennaType(antennaType);
                             }
 
                             selected.AntennaType = antennaType;
@@ -674,7 +674,7 @@ namespace BelraRel
                         // "0" and "30.0" becomes "30". Only the grid's 1/5/10/15/30/60 list can
                         // later be chosen in the editor.
                         var interval = ((int)Convert.ToDouble(item.Replace("INTERVAL: ", string.Empty))).ToString();
-                        selected.SelectParam(interval);
+                        selected.SetOriginalInterval(interval);
                         selected.Interval = interval;
                     }
                 }
@@ -697,12 +697,12 @@ namespace BelraRel
                     if (match.Success)
                     {
                         var antennaHeight = Convert.ToDouble(match.Groups[1].Value);
-                        selected.IncludeParam(antennaHeight);
+                        selected.SetOriginalAntennaHeight(antennaHeight);
                         selected.AntennaHeight = antennaHeight;
                         // "ANTENNA_IS_NOT_SLANT" does not contain the substring "ANTENNA_IS_SLANT"
                         // ("IS_NOT_SLANT" vs "IS_SLANT"), so this test tells the two apart.
-                        var antennaHeightMethod = line.Contains("ANTENNA_IS_SLANT") ? Expression.error : Expression._Task;
-                        selected.DefineParam(antennaHeightMethod);
+                        var antennaHeightMethod = line.Contains("ANTENNA_IS_SLANT") ? Expression.SlantHeight : Expression.VerticalHeight;
+                        selected.SetOriginalAntennaHeightMethod(antennaHeightMethod);
                         selected.AntennaHeightMethod = antennaHeightMethod;
                     }
                 }
@@ -731,7 +731,7 @@ namespace BelraRel
 
         private void AddFile(ListenerResolver file)
         {
-            DeleteResolver().Add(file);
+            GetFiles().Add(file);
             RefreshFiles();
         }
 
@@ -742,18 +742,18 @@ namespace BelraRel
         /// </summary>
         private void RefreshFiles()
         {
-            CreateResolver(
-                (from x in DeleteResolver()
+            SetFiles(
+                (from x in GetFiles()
                     group x by x.TpsPath
                     into x
                     select x.First()).ToList());
 
-            foreach (var tpsFile in DeleteResolver().Where(x => x.Id == -1))
+            foreach (var tpsFile in GetFiles().Where(x => x.Id == -1))
             {
                 tpsFile.Id = ++_lastFileId;
                 if (tpsFile.PointGeo != null)
                 {
-                    string[] point = Listener.ManageExpression(tpsFile.PointGeo);
+                    string[] point = Listener.SplitOnSpace(tpsFile.PointGeo);
                     // Records whose coordinates split into fewer than two parts still get an id
                     // but no map pin. Pins are keyed by the id text, which is how deletion and
                     // Jump-To find them.
@@ -774,7 +774,7 @@ namespace BelraRel
             // Setting a type first detaches the old list, so re-binding the same list instance
             // forces the grid to rebuild its rows.
             GridViewMain.DataSource = typeof(List<ListenerResolver>);
-            GridViewMain.DataSource = DeleteResolver();
+            GridViewMain.DataSource = GetFiles();
             UpdateFileCount();
         }
 
@@ -825,7 +825,7 @@ namespace BelraRel
 
                     await method(fbd.FileName);
                     // Opens the chosen output folder only after the run returns without throwing.
-                    Server.InstantiateExpression(fbd.FileName, true);
+                    Server.ShowInExplorer(fbd.FileName, true);
                 }
                 finally
                 {
@@ -846,40 +846,40 @@ namespace BelraRel
             var firstRow = rows[0];
 
             var stringBuilder = new StringBuilder();
-            Listener.SetExpression(stringBuilder, $"-v {DropDownListRinexVersion.SelectedItem}");
+            Listener.AppendWithSpace(stringBuilder, $"-v {DropDownListRinexVersion.SelectedItem}");
             if (CheckBoxGenerateCompactRinex.IsChecked)
             {
-                Listener.SetExpression(stringBuilder, "-c");
+                Listener.AppendWithSpace(stringBuilder, "-c");
             }
 
-            Listener.SetExpression(stringBuilder, "--no-cnav");
+            Listener.AppendWithSpace(stringBuilder, "--no-cnav");
             // Name, antenna type and interval come only from the first row. For a merge,
             // MergeAllClick has already required all rows to agree on these values.
-            Listener.SetExpression(stringBuilder, $"-M {QuoteArgument(firstRow.PointName)}");
-            Listener.SetExpression(stringBuilder, $"-A {QuoteArgument(firstRow.AntennaType)}");
-            Listener.SetExpression(stringBuilder, $"-I {firstRow.Interval}");
-            Listener.SetExpression(stringBuilder, "-i");
+            Listener.AppendWithSpace(stringBuilder, $"-M {QuoteArgument(firstRow.PointName)}");
+            Listener.AppendWithSpace(stringBuilder, $"-A {QuoteArgument(firstRow.AntennaType)}");
+            Listener.AppendWithSpace(stringBuilder, $"-I {firstRow.Interval}");
+            Listener.AppendWithSpace(stringBuilder, "-i");
             foreach (var row in rows)
             {
-                Listener.SetExpression(stringBuilder, QuoteArgument(row.TpsPath));
+                Listener.AppendWithSpace(stringBuilder, QuoteArgument(row.TpsPath));
             }
 
-            Listener.SetExpression(stringBuilder, $"-o {QuoteArgument(outputPath)}");
+            Listener.AppendWithSpace(stringBuilder, $"-o {QuoteArgument(outputPath)}");
             // "--merge" is appended without a leading separator, unlike the other options. Any
-            // spacing before it depends on what SetExpression leaves at the end of the builder.
+            // spacing before it depends on what AppendWithSpace leaves at the end of the builder.
             if (isMerge)
                 stringBuilder.Append("--merge");
 
-            var print = await Policy.OrderExpression(new ProcessStartInfo
+            var print = await Policy.RunAsync(new ProcessStartInfo
             {
-                FileName = Expression._Rules,
+                FileName = Expression.ConverterPath,
                 CreateNoWindow = true,
                 UseShellExecute = false,
                 ErrorDialog = false,
                 Arguments = stringBuilder.ToString()
             });
 
-            var outputLines = print.DeleteExpression();
+            var outputLines = print.GetStandardError();
             var outputFilePath = GetOutputFilePath(outputLines.ToList(), outputPath);
             CorrectAntennaHeight(firstRow, outputFilePath);
         }
@@ -905,17 +905,17 @@ namespace BelraRel
 
             // Antenna specs are matched by exact FullName. With no match the output file is left
             // as the converter produced it, with no height correction.
-            var spec = RunResolver().FirstOrDefault(x => x.FullName == value.AntennaType);
+            var spec = GetAntennaTypes().FirstOrDefault(x => x.FullName == value.AntennaType);
             if (spec != null)
             {
                 var antennaHeight = value.AntennaHeight;
                 // Only the slant method is converted; every other method writes AntennaHeight
                 // unchanged into the header.
-                if (value.AntennaHeightMethod == Expression.error)
+                if (value.AntennaHeightMethod == Expression.SlantHeight)
                 {
-                    var ott = spec.FlushResolver();
-                    var apc = spec.CalcResolver();
-                    var eos = spec.CompareResolver();
+                    var ott = spec.GetThirdOffset();
+                    var apc = spec.GetFirstOffset();
+                    var eos = spec.GetSecondOffset();
 
                     // Slant-height correction: vertical = sqrt(slant² − ott²) + eos − apc.
                     // Example: slant 1.5000 with ott 0.1000 gives sqrt(2.25 − 0.01) ≈ 1.4967
@@ -926,7 +926,7 @@ namespace BelraRel
 
                 // The height is formatted to 4 places, matching the grid's DecimalPlaces, and NaN
                 // is replaced by 0.0 so the RINEX header never receives a non-numeric value.
-                WriteAntennaHeight(outputFilePath, (Listener.PostExpression(double.IsNaN(antennaHeight) ? 0.0 : antennaHeight, 4)));
+                WriteAntennaHeight(outputFilePath, (Listener.ToFixed(double.IsNaN(antennaHeight) ? 0.0 : antennaHeight, 4)));
             }
         }
 
@@ -988,7 +988,7 @@ namespace BelraRel
 
         private void UpdateFileCount()
         {
-            LabelFileCount.Text = string.Format("Dosya Sayısı: {0}", DeleteResolver().Count);
+            LabelFileCount.Text = string.Format("Dosya Sayısı: {0}", GetFiles().Count);
         }
 
         /// <summary>
@@ -1034,9 +1034,9 @@ namespace BelraRel
             var theme = Properties.Settings.Default.Theme;
             // An unknown saved theme name falls back to the light theme, so only the two known
             // themes are ever applied.
-            if ((theme != Expression._Collection) && (theme != Expression.predicate))
+            if ((theme != Expression.LightTheme) && (theme != Expression.DarkTheme))
             {
-                theme = Expression._Collection;
+                theme = Expression.LightTheme;
             }
 
             ThemeResolutionService.ApplicationThemeName = theme;
@@ -1046,11 +1046,11 @@ namespace BelraRel
         {
             grid.AutoGenerateColumns = false;
             var cln = (GridViewComboBoxColumn)grid.Columns["AntennaType"];
-            cln.DataSource = RunResolver();
+            cln.DataSource = GetAntennaTypes();
             cln.ValueMember = "FullName";
             cln.DisplayMember = "DisplayName";
             var cln2 = (GridViewComboBoxColumn)grid.Columns["AntennaHeightMethod"];
-            cln2.DataSource = new[] { Expression._Task, Expression.error };
+            cln2.DataSource = new[] { Expression.VerticalHeight, Expression.SlantHeight };
 
             var cln3 = (GridViewComboBoxColumn)grid.Columns["Interval"];
             cln3.DataSource = new[] { "1", "5", "10", "15", "30", "60" };
@@ -1077,10 +1077,10 @@ namespace BelraRel
             {
                 var themeName = ThemeResolutionService.ApplicationThemeName;
 
-                if (themeName == Expression.predicate)
+                if (themeName == Expression.DarkTheme)
                 {
                     LabelMergeWarningMessage.ForeColor = Color.White;
-                    Server.RegisterExpression(MenuItemFluentDarkTheme);
+                    Server.CheckOnly(MenuItemFluentDarkTheme);
                 }
                 else
                 {
@@ -2199,7 +2199,7 @@ namespace BelraRel
 
         ListenerResolver GetFileById(int id)
         {
-            return DeleteResolver().First(j => j.Id == id);
+            return GetFiles().First(j => j.Id == id);
         }
 
         bool IsSelectedRinexVersion(RadItem item)
@@ -2214,7 +2214,7 @@ namespace BelraRel
             // same number of items in the same order.
             for (int i = 0; i < GridViewMain.Rows.Count; i++)
             {
-                await ConvertFileAsync(DeleteResolver()[i], outputPath);
+                await ConvertFileAsync(GetFiles()[i], outputPath);
                 // Integer progress: for example, 3 files give 33, 66, then 100.
                 ProgressBarLoading.Value1 = (i + 1) *100 / GridViewMain.Rows.Count;
             }
@@ -2229,7 +2229,7 @@ namespace BelraRel
         {
             // ToList before OrderBy works on a snapshot, so edits to the merge list during
             // conversion do not affect the order.
-            var files = ConcatResolver().ToList()
+            var files = GetMergeFiles().ToList()
                 .OrderBy(x => x.StartTime)
                 .ThenBy(x => x.StopTime).ToList();
 

@@ -476,7 +476,7 @@ namespace BelraRel.Tests
         /// <summary>Opens the About box from the main window and hands it to the action, closing it after.</summary>
         static void WithAbout(Test form, Action<Form> action)
         {
-            var about = (Form)Ui.Call(typeof(Test).Assembly.GetType("BelraRel.Proc"), "MapResolver");
+            var about = (Form)Ui.Call(typeof(Test).Assembly.GetType("BelraRel.Proc"), "GetInstance");
             Ui.Click(form, "MenuItemAbout");
             Ui.WaitFor(() => about.Visible, "the About box");
             try { action(about); }
@@ -528,20 +528,20 @@ namespace BelraRel.Tests
                 WithAbout(form, about =>
                 {
                     var button = Ui.Get<RadButton>(about, "ButtonCheckUpdates");
-                    Observer.ForgotExpression(newerAddress);
+                    Observer.SetUpdateUrl(newerAddress);
                     Ui.Post(button.PerformClick);
                     Assert.Equal("Yeni sürüm 1.1.0.0", Ui.Answer("Hayır"));
-                    Observer.ForgotExpression(sameAddress);
+                    Observer.SetUpdateUrl(sameAddress);
                     Ui.Post(button.PerformClick);
                     Assert.Equal("Güncel sürümü kullanıyorsunuz!", Ui.Answer());
-                    Observer.ForgotExpression("http://127.0.0.1:9/");
+                    Observer.SetUpdateUrl("http://127.0.0.1:9/");
                     Ui.Post(button.PerformClick);
                     Assert.Equal("Güncellemeler kontrol edilemedi!", Ui.Answer());
                 });
             }
             finally
             {
-                Observer.ForgotExpression("http://127.0.0.1:9/");
+                Observer.SetUpdateUrl("http://127.0.0.1:9/");
                 newer.Kill();
                 same.Kill();
                 Ui.Close(form);
@@ -558,12 +558,12 @@ namespace BelraRel.Tests
             try
             {
                 Ui.Do(() => Ui.Settings.Reset());
-                Observer.ForgotExpression(newerAddress);
+                Observer.SetUpdateUrl(newerAddress);
                 start();
                 Assert.Equal("Yeni sürüm 1.1.0.0", Ui.Answer("Hayır"));
-                Observer.ForgotExpression(sameAddress);
+                Observer.SetUpdateUrl(sameAddress);
                 start();
-                Observer.ForgotExpression(newerAddress);
+                Observer.SetUpdateUrl(newerAddress);
                 Ui.Do(() => { Ui.Settings["CheckUpdatesAtStartup"] = false; });
                 start();
                 Thread.Sleep(3000);
@@ -571,7 +571,7 @@ namespace BelraRel.Tests
             }
             finally
             {
-                Observer.ForgotExpression("http://127.0.0.1:9/");
+                Observer.SetUpdateUrl("http://127.0.0.1:9/");
                 newer.Kill();
                 same.Kill();
                 forms.ForEach(Ui.Close);

@@ -28,7 +28,7 @@ namespace BelraRel.Tests
         private static void OnForm(Action<Test> act) => WithForm(form => Ui.Do(() => { act(form); return 0; }));
 
         private static Task<Repository> Shell(string script, CancellationToken token) =>
-            Policy.DefineExpression(new ProcessStartInfo("/bin/sh", "-c '" + script + "'"), token);
+            Policy.RunAsync(new ProcessStartInfo("/bin/sh", "-c '" + script + "'"), token);
 
         [Fact]
         public void HeightPatchChangesOnlyTheDeltaLineAndSkipsNaNUnknownAntennasAndMissingFiles()
@@ -46,10 +46,10 @@ namespace BelraRel.Tests
             OnForm(form =>
             {
                 Assert.Equal("tr-TR", Thread.CurrentThread.CurrentCulture.Name);
-                Ui.Call(form, "CorrectAntennaHeight", Row(HiPer2, 0.05, Expression.error), nan); // slant below the third offset, 0.095
-                Ui.Call(form, "CorrectAntennaHeight", Row(Unknown, 1.6545, Expression._Task), unknown);
-                Ui.Call(form, "CorrectAntennaHeight", Row(HiPer2, 1.6545, Expression._Task), Path.Combine(folder, "missing.24o"));
-                Ui.Call(form, "CorrectAntennaHeight", Row(HiPer2, 1.6545, Expression._Task), "");
+                Ui.Call(form, "CorrectAntennaHeight", Row(HiPer2, 0.05, Expression.SlantHeight), nan); // slant below the third offset, 0.095
+                Ui.Call(form, "CorrectAntennaHeight", Row(Unknown, 1.6545, Expression.VerticalHeight), unknown);
+                Ui.Call(form, "CorrectAntennaHeight", Row(HiPer2, 1.6545, Expression.VerticalHeight), Path.Combine(folder, "missing.24o"));
+                Ui.Call(form, "CorrectAntennaHeight", Row(HiPer2, 1.6545, Expression.VerticalHeight), "");
             });
             Assert.Equal(Header("0.0000"), File.ReadAllText(nan));
             Assert.Equal(Header("1.5230"), File.ReadAllText(unknown));
@@ -74,8 +74,8 @@ namespace BelraRel.Tests
         {
             foreach (var (a, b, equal) in new[] { (1000.0, 1000.0009, true), (1.5230, 1.5231, false), (0.0, 0.0, true), (0.0, 1E-300, false) })
             {
-                Assert.Equal(equal, a.CancelExpression(b));
-                Assert.Equal(equal, b.CancelExpression(a));
+                Assert.Equal(equal, a.NearlyEquals(b));
+                Assert.Equal(equal, b.NearlyEquals(a));
             }
         }
 
@@ -84,7 +84,7 @@ namespace BelraRel.Tests
         [InlineData(null, "0.0.0.0", false)]
         [InlineData(null, "0.0.0.1", true)]
         public void OnlyANewerNonZeroVersionIsOffered(string current, string offered, bool expected) =>
-            Assert.Equal(expected, new Algo { VerifyExpression = current == null ? null : new Version(current), ReadExpression = new Version(offered) }.RateExpression());
+            Assert.Equal(expected, new Algo { CurrentVersion = current == null ? null : new Version(current), LatestVersion = new Version(offered) }.IsNewerVersion());
 
         [Fact]
         public async Task ArgumentsAreQuotedSoTheChildGetsThemIntact()
@@ -96,17 +96,17 @@ namespace BelraRel.Tests
             Assert.Equal("\"C:\\out\\\\\"", Quote("C:\\out\\"));
             Assert.Equal("\"\"", Quote(null));
             var value = "C:\\my \"dir\\\"\\ x\\";
-            var run = await Policy.OrderExpression(new ProcessStartInfo("/usr/bin/printf", "'[%s]\\n' " + Quote(value) + " " + Quote(null)));
-            Assert.Equal(new[] { "[" + value + "]", "[]" }, run.QueryExpression());
+            var run = await Policy.RunAsync(new ProcessStartInfo("/usr/bin/printf", "'[%s]\\n' " + Quote(value) + " " + Quote(null)));
+            Assert.Equal(new[] { "[" + value + "]", "[]" }, run.GetStandardOutput());
         }
 
         [Fact]
         public async Task RunnerCollectsAllLinesInOrderAndTheExitCode()
         {
             var run = await Shell("i=0; while [ $i -lt 3000 ]; do echo out$i; echo err$i >&2; i=$((i+1)); done; exit 3", CancellationToken.None);
-            Assert.Equal(Enumerable.Range(0, 3000).Select(i => "out" + i), run.QueryExpression());
-            Assert.Equal(Enumerable.Range(0, 3000).Select(i => "err" + i), run.DeleteExpression());
-            Assert.Equal(3, run.SelectExpression());
+            Assert.Equal(Enumerable.Range(0, 3000).Select(i => "out" + i), run.GetStandardOutput());
+            Assert.Equal(Enumerable.Range(0, 3000).Select(i => "err" + i), run.GetStandardError());
+            Assert.Equal(3, run.GetExitCode());
         }
 
         [Fact]
@@ -140,7 +140,7 @@ namespace BelraRel.Tests
                 Ui.Select(grid, "PointName", 2);
                 Ui.Call(form, "RemoveSelectedFilesClick", null, EventArgs.Empty);
                 Ui.Call(form, "AddFile", Tps("E", "38.0 27.0"));
-                Assert.Equal(new[] { "A1:1", "C:2", "E:4" }, form.DeleteResolver().Select(x => x.PointName + ":" + x.Id));
+                Assert.Equal(new[] { "A1:1", "C:2", "E:4" }, form.GetFiles().Select(x => x.PointName + ":" + x.Id));
                 Assert.Equal(3, grid.Rows.Count);
                 Assert.Equal(new[] { "1:A1", "4:E" }, Ui.Get<RadMap>(form, "MapMain").Layers[0].Select(x => x.Text + ":" + x.ToolTipText));
             });
@@ -160,11 +160,11 @@ namespace BelraRel.Tests
             File.WriteAllLines(late, lines);
             var read = Read(Path.Combine(Ui.DataFolder, "ANT5_half.tps"), late);
             var (half, scan) = (read[0], read[1]);
-            Assert.Equal(new object[] { "0", "ANT5", "TPSGR5          NONE", 1.412, Expression.error, "0" },
-                new object[] { half.Interval, half.InstantiateParam(), half.ReflectParam(), half.AwakeParam(), half.OrderParam(), half.MoveParam() });
-            Assert.Equal(new object[] { "late", "late", null, null, 0.0, Expression._Task, Expression._Task, "HIPER II", null, "29", "29" },
-                new object[] { scan.PointName, scan.InstantiateParam(), scan.AntennaType, scan.ReflectParam(), scan.AntennaHeight, scan.AntennaHeightMethod,
-                    scan.OrderParam(), scan.GpsId, scan.GpsSerialNumber, scan.Interval, scan.MoveParam() });
+            Assert.Equal(new object[] { "0", "ANT5", "TPSGR5          NONE", 1.412, Expression.SlantHeight, "0" },
+                new object[] { half.Interval, half.GetOriginalPointName(), half.GetOriginalAntennaType(), half.GetOriginalAntennaHeight(), half.GetOriginalAntennaHeightMethod(), half.GetOriginalInterval() });
+            Assert.Equal(new object[] { "late", "late", null, null, 0.0, Expression.VerticalHeight, Expression.VerticalHeight, "HIPER II", null, "29", "29" },
+                new object[] { scan.PointName, scan.GetOriginalPointName(), scan.AntennaType, scan.GetOriginalAntennaType(), scan.AntennaHeight, scan.AntennaHeightMethod,
+                    scan.GetOriginalAntennaHeightMethod(), scan.GpsId, scan.GpsSerialNumber, scan.Interval, scan.GetOriginalInterval() });
         }
     }
 }

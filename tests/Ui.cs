@@ -30,7 +30,7 @@ namespace BelraRel.Tests
             {
                 config.GetMethod(step, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             }
-            Observer.ForgotExpression("http://127.0.0.1:9/");
+            Observer.SetUpdateUrl("http://127.0.0.1:9/");
             var ready = new ManualResetEventSlim();
             Control created = null;
             var thread = new Thread(() =>
