@@ -109,16 +109,16 @@ namespace BelraRel
         private Telerik.WinControls.UI.RadMenuItem menuItemRemoveSelectedFilesMerge;
         private Telerik.WinControls.UI.RadLabel labelMergeWarningMessage;
 
-        #region System Registry
+        #region Lists
 
         public List<ErrorResolver> GetAntennas()
         {
             return antennas;
         }
 
-        public void SetAntennas(List<ErrorResolver> param)
+        public void SetAntennas(List<ErrorResolver> value)
         {
-            antennas = param;
+            antennas = value;
         }
 
         public List<Message> GetRawFiles()
@@ -126,9 +126,9 @@ namespace BelraRel
             return rawFiles;
         }
         
-        public void SetRawFiles(List<Message> i)
+        public void SetRawFiles(List<Message> value)
         {
-            rawFiles = i;
+            rawFiles = value;
         }
 
         public List<Message> GetMergeFiles()
@@ -136,9 +136,9 @@ namespace BelraRel
             return mergeFiles;
         }
         
-        public void SetMergeFiles(List<Message> first)
+        public void SetMergeFiles(List<Message> value)
         {
-            mergeFiles = first;
+            mergeFiles = value;
         }
         #endregion
         #region Base
@@ -177,21 +177,21 @@ namespace BelraRel
 
             {
                 // Several selected cells in one row collapse to a single file id.
-                var files = gridViewMain.SelectedCells.GroupBy(x => Convert.ToInt32(x.RowInfo.Cells["Id"].Value))
+                var ids = gridViewMain.SelectedCells.GroupBy(x => Convert.ToInt32(x.RowInfo.Cells["Id"].Value))
                     .Select(x => x.Key)
                     .ToList();
 
-                // The queue is in the same order as the ids, so queue[index] pairs with
-                // files[index].
-                var queue = files.Select(GetRawFile).ToList();
+                // The files are in the same order as the ids, so files[index] pairs with
+                // ids[index].
+                var files = ids.Select(GetRawFile).ToList();
 
-                if (queue.Count(x => string.IsNullOrWhiteSpace(x.PointName)) > 0)
+                if (files.Count(x => string.IsNullOrWhiteSpace(x.PointName)) > 0)
                 {
                     Params.ShowInfo(this, "Seçilen noktaların Nokta Adı boş!");
                     return;
                 }
 
-                if (queue.Count(x => string.IsNullOrWhiteSpace(x.AntennaType)) > 0)
+                if (files.Count(x => string.IsNullOrWhiteSpace(x.AntennaType)) > 0)
                 {
                     Params.ShowInfo(this, "Seçilen noktaların Anten Tipi boş!");
                     return;
@@ -199,10 +199,10 @@ namespace BelraRel
 
                 await ExportAsync(delegate(string path)
                 {
-                    for (var index = 0; index < files.Count; index++)
+                    for (var index = 0; index < ids.Count; index++)
                     {
-                        ConvertToRinex(queue[index], path);
-                        Invoke((Action)(() => progressBarLoading.Value1 = (index + 1) * 100 / files.Count));
+                        ConvertToRinex(files[index], path);
+                        Invoke((Action)(() => progressBarLoading.Value1 = (index + 1) * 100 / ids.Count));
                     }
                 });
             }
@@ -213,19 +213,19 @@ namespace BelraRel
             if (gridViewMain.SelectedCells.Count <= 0)
                 return;
             
-            var files = gridViewMain.SelectedCells.GroupBy(x => Convert.ToInt32(x.RowInfo.Cells["Id"].Value)).Select(x => x.Key).ToList(); 
+            var ids = gridViewMain.SelectedCells.GroupBy(x => Convert.ToInt32(x.RowInfo.Cells["Id"].Value)).Select(x => x.Key).ToList(); 
 
             // Clones are sent to the merge list so that edits there don't change the raw-data
             // rows.
-            var queue = files.Select(id => GetRawFile(id).Clone()).ToList();
+            var clones = ids.Select(id => GetRawFile(id).Clone()).ToList();
 
-            foreach (var obj in queue)
+            foreach (var clone in clones)
             {
-                var tpsFile = (Message)obj;
+                var tpsFile = (Message)clone;
                 // A file that is already in the merge list is skipped.
-                var listItem = GetMergeFiles().All(x => x.Id != tpsFile.Id);
+                var isNew = GetMergeFiles().All(x => x.Id != tpsFile.Id);
 
-                if (!listItem)
+                if (!isNew)
                     continue;
 
                 // Edited fields are reset through these calls before entering the merge list, as
@@ -388,10 +388,10 @@ namespace BelraRel
             if (!e.Data.GetDataPresent(DataFormats.FileDrop))
                 return;
 
-            var folderArray = (string[])e.Data.GetData(DataFormats.FileDrop);
+            var paths = (string[])e.Data.GetData(DataFormats.FileDrop);
             var filesPath = new List<string>();
 
-            foreach (var path in folderArray)
+            foreach (var path in paths)
             {
                 // Only .tps files are taken, in any letter case. Dropped folders are searched with
                 // all their subfolders.
@@ -422,19 +422,19 @@ namespace BelraRel
         {
             foreach (GridViewRowInfo info in e.Rows)
             {
-                var specification = info.Cells["Id"].Value.ToString();
+                var id = info.Cells["Id"].Value.ToString();
 
-                var temp = mapMain.Layers[0].FirstOrDefault(x => x.Text == specification);
-                if (temp != null)
+                var pin = mapMain.Layers[0].FirstOrDefault(x => x.Text == id);
+                if (pin != null)
                 {
-                    mapMain.Layers[0].Remove(temp);
+                    mapMain.Layers[0].Remove(pin);
                 }
 
                 // Removing a raw file also drops its pin and its copy in the merge list.
-                var first = gridViewMerge.Rows.FirstOrDefault(x => x.Cells["Id"].Value.ToString() == specification);
-                if (first != null)
+                var mergeRow = gridViewMerge.Rows.FirstOrDefault(x => x.Cells["Id"].Value.ToString() == id);
+                if (mergeRow != null)
                 {
-                    gridViewMerge.Rows.Remove(first);
+                    gridViewMerge.Rows.Remove(mergeRow);
                 }
             }
         }
@@ -479,13 +479,13 @@ namespace BelraRel
             var grid = pageViewMain.SelectedPage == pageViewPageMerge ? gridViewMerge : gridViewMain;
 
             var id = grid.CurrentRow?.Cells["Id"].Value.ToString();
-            var temp = mapMain.Layers[0].FirstOrDefault(x => x.Text == id);
+            var pin = mapMain.Layers[0].FirstOrDefault(x => x.Text == id);
 
-            if (temp == null)
+            if (pin == null)
                 return;
 
             pageViewMain.SelectedPage = pageViewPageMap;
-            mapMain.BringIntoView(Params.GetPinBounds(temp as MapPin));
+            mapMain.BringIntoView(Params.GetPinBounds(pin as MapPin));
 
             // Zoom level 13 is used after centring on the pin.
             mapMain.Zoom(13, true);
@@ -548,45 +548,45 @@ namespace BelraRel
 
             // Every file must match the first one on name, antenna, height, height method,
             // interval, receiver id and serial.
-            var collection = GetMergeFiles().First();
+            var first = GetMergeFiles().First();
 
-            if (GetMergeFiles().Count(x => x.PointName != collection.PointName) > 0)
+            if (GetMergeFiles().Count(x => x.PointName != first.PointName) > 0)
             {
                 Params.ShowInfo(this, "Farklı nokta adlarına sahip dosyalar birleştirilemez!");
                 return;
             }
 
-            if (GetMergeFiles().Count(x => x.AntennaType != collection.AntennaType) > 0)
+            if (GetMergeFiles().Count(x => x.AntennaType != first.AntennaType) > 0)
             {
                 Params.ShowInfo(this, "Farklı anten tiplerine sahip dosyalar birleştirilemez!");
                 return;
             }
 
-            if (GetMergeFiles().Count(x => x.AntennaHeight != collection.AntennaHeight) > 0)
+            if (GetMergeFiles().Count(x => x.AntennaHeight != first.AntennaHeight) > 0)
             {
                 Params.ShowInfo(this, "Farklı anten yüksekliğine sahip dosyalar birleştirilemez!");
                 return;
             }
 
-            if (GetMergeFiles().Count(x => x.AntennaHeightMethod != collection.AntennaHeightMethod) > 0)
+            if (GetMergeFiles().Count(x => x.AntennaHeightMethod != first.AntennaHeightMethod) > 0)
             {
                 Params.ShowInfo(this, "Farklı anten tipi yüksekliğine sahip dosyalar birleştirilemez!");
                 return;
             }
 
-            if (GetMergeFiles().Count(x => x.Interval != collection.Interval) > 0)
+            if (GetMergeFiles().Count(x => x.Interval != first.Interval) > 0)
             {
                 Params.ShowInfo(this, "Farklı kayıt aralığına sahip dosyalar birleştirilemez!");
                 return;
             }
 
-            if (GetMergeFiles().Count(x => x.GpsId != collection.GpsId) > 0)
+            if (GetMergeFiles().Count(x => x.GpsId != first.GpsId) > 0)
             {
                 Params.ShowInfo(this, "Farklı Gps Id değerine sahip dosyalar birleştirilemez!");
                 return;
             }
 
-            if (GetMergeFiles().Count(x => x.GpsSerialNumber != collection.GpsSerialNumber) > 0)
+            if (GetMergeFiles().Count(x => x.GpsSerialNumber != first.GpsSerialNumber) > 0)
             {
                 Params.ShowInfo(this, "Farklı Gps Seri No değerine sahip dosyalar birleştirilemez!");
                 return;
@@ -599,11 +599,11 @@ namespace BelraRel
         }
         #endregion
 
-        #region Initalize
+        #region Initialize
 
         private Message ReadTpsFile(string path)
         {
-            var inf = new ProcessStartInfo(Expression.ConverterPath)
+            var startInfo = new ProcessStartInfo(Expression.ConverterPath)
             {
                 CreateNoWindow = true,
                 UseShellExecute = false,
@@ -611,11 +611,11 @@ namespace BelraRel
                 Arguments = "\"" + path + "\" --preview"
             };
 
-            var processor = Context.RunAsync(inf).Result;
+            var result = Context.RunAsync(startInfo).Result;
 
             // An Id of -1 marks a file that has not been numbered yet. RefreshTpsFiles gives it a
             // real id.
-            var tps_file = new Message
+            var tpsFile = new Message
             {
                 Id = -1,
                 PointName = Path.GetFileNameWithoutExtension(path),
@@ -625,16 +625,16 @@ namespace BelraRel
 
             // The file name and default height method are registered first. Later preview lines
             // overwrite them when present.
-            tps_file.OriginalPointName = tps_file.PointName;
-            tps_file.OriginalAntennaHeightMethod = tps_file.AntennaHeightMethod;
+            tpsFile.OriginalPointName = tpsFile.PointName;
+            tpsFile.OriginalAntennaHeightMethod = tpsFile.AntennaHeightMethod;
 
-            foreach (var tpsRow in processor.GetStandardOutput())
+            foreach (var tpsRow in result.GetStandardOutput())
             {
                 if (tpsRow.StartsWith("SITE: "))
                 {
                     var siteName = tpsRow.Replace("SITE: ", string.Empty);
-                    tps_file.OriginalPointName = siteName;
-                    tps_file.PointName = siteName;
+                    tpsFile.OriginalPointName = siteName;
+                    tpsFile.PointName = siteName;
                     continue;
                 }
 
@@ -643,30 +643,30 @@ namespace BelraRel
                     // An antenna is taken only when its name exactly equals a registered FullName.
                     // Otherwise AntennaType stays empty, and conversion is refused until the user
                     // picks one.
-                    var system = GetAntennas().FirstOrDefault(x => string.Equals(x.FullName, tpsRow.Replace("ANTENNA: ", string.Empty)));
-                    if (system != null)
+                    var antenna = GetAntennas().FirstOrDefault(x => string.Equals(x.FullName, tpsRow.Replace("ANTENNA: ", string.Empty)));
+                    if (antenna != null)
                     {
-                        tps_file.OriginalAntennaType = system.FullName;
-                        tps_file.AntennaType = system.FullName;
+                        tpsFile.OriginalAntennaType = antenna.FullName;
+                        tpsFile.AntennaType = antenna.FullName;
                     }
                     continue;
                 }
 
                 if (tpsRow.StartsWith("GEO: "))
                 {
-                    tps_file.PointGeo = tpsRow.Replace("GEO: ", string.Empty);
+                    tpsFile.PointGeo = tpsRow.Replace("GEO: ", string.Empty);
                     continue;
                 }
 
                 if (tpsRow.StartsWith("FIRST EPOCH: "))
                 {
-                    tps_file.StartTime = DateTime.Parse(tpsRow.Replace("FIRST EPOCH: ", string.Empty));
+                    tpsFile.StartTime = DateTime.Parse(tpsRow.Replace("FIRST EPOCH: ", string.Empty));
                     continue;
                 }
 
                 if (tpsRow.StartsWith("LAST EPOCH: "))
                 {
-                    tps_file.StopTime = DateTime.Parse(tpsRow.Replace("LAST EPOCH: ", string.Empty));
+                    tpsFile.StopTime = DateTime.Parse(tpsRow.Replace("LAST EPOCH: ", string.Empty));
                     continue;
                 }
 
@@ -675,8 +675,8 @@ namespace BelraRel
                     // The interval is truncated to whole seconds, so "1.0" gives "1" and "0.5"
                     // gives "0".
                     var interval = ((int)Convert.ToDouble(tpsRow.Replace("INTERVAL: ", string.Empty))).ToString();
-                    tps_file.OriginalInterval = interval;
-                    tps_file.Interval = interval;
+                    tpsFile.OriginalInterval = interval;
+                    tpsFile.Interval = interval;
                 }
             }
 
@@ -698,14 +698,14 @@ namespace BelraRel
                         if (match.Success)
                         {
                             var height = Convert.ToDouble(match.Groups[1].Value);
-                            tps_file.OriginalAntennaHeight = height;
-                            tps_file.AntennaHeight = height;
+                            tpsFile.OriginalAntennaHeight = height;
+                            tpsFile.AntennaHeight = height;
 
                             // "ANTENNA_IS_NOT_SLANT" does not contain "ANTENNA_IS_SLANT", so this
                             // test tells the two markers apart.
                             var heightMethod = line.Contains("ANTENNA_IS_SLANT") ? Expression.SlantHeight : Expression.VerticalHeight;
-                            tps_file.OriginalAntennaHeightMethod = heightMethod;
-                            tps_file.AntennaHeightMethod = heightMethod;
+                            tpsFile.OriginalAntennaHeightMethod = heightMethod;
+                            tpsFile.AntennaHeightMethod = heightMethod;
                         }
                     }
                     else if (line.Contains("rcv/id"))
@@ -714,7 +714,7 @@ namespace BelraRel
 
                         if (match.Success)
                         {
-                            tps_file.GpsId = match.Groups[1].Value;
+                            tpsFile.GpsId = match.Groups[1].Value;
                         }
                     }
                     else if (line.Contains("rcv/sn"))
@@ -723,12 +723,12 @@ namespace BelraRel
 
                         if (match.Success)
                         {
-                            tps_file.GpsSerialNumber = match.Groups[1].Value;
+                            tpsFile.GpsSerialNumber = match.Groups[1].Value;
                         }
                     }
                 }
 
-                return tps_file;
+                return tpsFile;
             }
         }
 
@@ -882,7 +882,7 @@ namespace BelraRel
         {
             // Name, antenna type and interval for the whole command are taken from the first file
             // only. A merge is allowed only when all files agree on these.
-            var message = files[0];
+            var firstFile = files[0];
             var builder = new StringBuilder();
 
             // Called on a worker thread, so the controls are read on the UI thread.
@@ -896,9 +896,9 @@ namespace BelraRel
             Listener.AppendWithSpace(builder, "--no-cnav");
             // Double quotes are stripped from the point name so it can't break the quoted
             // argument.
-            Listener.AppendWithSpace(builder, "-M \"" + message.PointName?.Replace("\"", string.Empty) + "\"");
-            Listener.AppendWithSpace(builder, "-A \"" + message.AntennaType + "\"");
-            Listener.AppendWithSpace(builder, "-I " + message.Interval);
+            Listener.AppendWithSpace(builder, "-M \"" + firstFile.PointName?.Replace("\"", string.Empty) + "\"");
+            Listener.AppendWithSpace(builder, "-A \"" + firstFile.AntennaType + "\"");
+            Listener.AppendWithSpace(builder, "-I " + firstFile.Interval);
             Listener.AppendWithSpace(builder, "-i");
 
             foreach (var tpsFile in files)
@@ -913,7 +913,7 @@ namespace BelraRel
                 builder.Append("--merge");
             }
 
-            var inf = new ProcessStartInfo(Expression.ConverterPath)
+            var startInfo = new ProcessStartInfo(Expression.ConverterPath)
             {
                 CreateNoWindow = true,
                 UseShellExecute = false,
@@ -921,12 +921,12 @@ namespace BelraRel
                 Arguments = builder.ToString()
             };
 
-            var processor = Context.RunAsync(inf).Result;
-            var progressoutput = FindObservationFile(processor.GetStandardError(), outputFolder);
+            var result = Context.RunAsync(startInfo).Result;
+            var outputFilePath = FindObservationFile(result.GetStandardError(), outputFolder);
 
             // The antenna height is patched into the RINEX output after conversion. It is not
             // passed to the converter.
-            UpdateAntennaHeight(message, progressoutput);
+            UpdateAntennaHeight(firstFile, outputFilePath);
         }
 
         private void UpdateAntennaHeight(Message file, string rinexPath)
@@ -935,18 +935,18 @@ namespace BelraRel
             if (!File.Exists(rinexPath))
                 return;
 
-            var system = GetAntennas().FirstOrDefault(x => x.FullName == file.AntennaType);
+            var antenna = GetAntennas().FirstOrDefault(x => x.FullName == file.AntennaType);
             // Antenna types that are not in the registry leave the file untouched.
-            if (system == null)
+            if (antenna == null)
                 return;
 
             var height = file.AntennaHeight;
 
             if (file.AntennaHeightMethod == Expression.SlantHeight)
             {
-                var vertical = system.GetThirdOffset();
-                var horizontal = system.GetFirstOffset();
-                var measured = system.GetSecondOffset();
+                var vertical = antenna.GetThirdOffset();
+                var horizontal = antenna.GetFirstOffset();
+                var measured = antenna.GetSecondOffset();
 
                 // Turns a slant reading into a vertical height. The two antenna values from the
                 // matching entry are subtracted by Pythagoras and the offsets are added. For
@@ -1008,14 +1008,14 @@ namespace BelraRel
         {
             var path = string.Empty;
 
-            foreach (var obj in outputLines)
+            foreach (var line in outputLines)
             {
                 // && binds tighter than ||, so a line is kept only if it starts with "obs: " and
                 // ends in "o" or "d". The first such line wins.
-                if (!obj.StartsWith("obs: ") || !obj.EndsWith("o") && !obj.EndsWith("d"))
+                if (!line.StartsWith("obs: ") || !line.EndsWith("o") && !line.EndsWith("d"))
                     continue;
 
-                path = Path.Combine(outputFolder, obj.Replace("obs: ", string.Empty));
+                path = Path.Combine(outputFolder, line.Replace("obs: ", string.Empty));
                 break;
             }
 
@@ -1040,7 +1040,7 @@ namespace BelraRel
                 isUpdatingCells = true;
 
                 // Map tooltips follow only point-name edits, and only on the main grid.
-                var flag = grid.Columns.FirstOrDefault(x => x.Name == "PointName")?.Index == e.ColumnIndex;
+                var isPointNameColumn = grid.Columns.FirstOrDefault(x => x.Name == "PointName")?.Index == e.ColumnIndex;
 
                 foreach (var cellInfo in grid.SelectedCells.Where(x => x.ColumnInfo.Index == e.ColumnIndex))
                 {
@@ -1048,16 +1048,16 @@ namespace BelraRel
 
                     // Each selected cell in the edited column gets the same value. Only point-name
                     // edits go on to update the pin tooltip.
-                    if (!flag || !updateMap)
+                    if (!isPointNameColumn || !updateMap)
                         continue;
 
-                    var oid = cellInfo.RowInfo.Cells["Id"].Value.ToString();
-                    var value = mapMain.Layers[0].FirstOrDefault(x => x.Text == oid);
+                    var id = cellInfo.RowInfo.Cells["Id"].Value.ToString();
+                    var pin = mapMain.Layers[0].FirstOrDefault(x => x.Text == id);
 
-                    if (value == null)
+                    if (pin == null)
                         continue;
 
-                    value.ToolTipText = e.Value != null ? e.Value.ToString() : string.Empty;
+                    pin.ToolTipText = e.Value != null ? e.Value.ToString() : string.Empty;
                 }
             }
             finally
@@ -1088,16 +1088,16 @@ namespace BelraRel
 
         #region Controls
         
-        private void InitializeGrid(RadGridView v)
+        private void InitializeGrid(RadGridView grid)
         {
             // Columns are defined by hand, so automatic generation stays off.
-            v.AutoGenerateColumns = false;
+            grid.AutoGenerateColumns = false;
 
-            ((GridViewComboBoxColumn)v.Columns["AntennaType"]).DataSource = GetAntennas();
-            ((GridViewComboBoxColumn)v.Columns["AntennaType"]).ValueMember = "FullName";
-            ((GridViewComboBoxColumn)v.Columns["AntennaType"]).DisplayMember = "DisplayName";
-            ((GridViewComboBoxColumn)v.Columns["AntennaHeightMethod"]).DataSource = new[] { Expression.VerticalHeight, Expression.SlantHeight };
-            ((GridViewComboBoxColumn)v.Columns["Interval"]).DataSource = new[] { "1", "5", "10", "15", "30", "60" };
+            ((GridViewComboBoxColumn)grid.Columns["AntennaType"]).DataSource = GetAntennas();
+            ((GridViewComboBoxColumn)grid.Columns["AntennaType"]).ValueMember = "FullName";
+            ((GridViewComboBoxColumn)grid.Columns["AntennaType"]).DisplayMember = "DisplayName";
+            ((GridViewComboBoxColumn)grid.Columns["AntennaHeightMethod"]).DataSource = new[] { Expression.VerticalHeight, Expression.SlantHeight };
+            ((GridViewComboBoxColumn)grid.Columns["Interval"]).DataSource = new[] { "1", "5", "10", "15", "30", "60" };
         }
         
         private void InitializeMap()
@@ -1154,33 +1154,33 @@ namespace BelraRel
         private void InitializeComponent()
         {
             this.components = new global::System.ComponentModel.Container();
-            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewDecimalColumn1 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
-            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewFormattedColumn1 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
-            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewFormattedColumn2 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
+            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn1 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
+            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn2 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
+            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn3 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
             Telerik.WinControls.UI.GridViewComboBoxColumn gridViewComboBoxColumn1 = new Telerik.WinControls.UI.GridViewComboBoxColumn();
-            Telerik.WinControls.UI.GridViewDecimalColumn gridViewDecimalColumn2 = new Telerik.WinControls.UI.GridViewDecimalColumn();
+            Telerik.WinControls.UI.GridViewDecimalColumn gridViewDecimalColumn1 = new Telerik.WinControls.UI.GridViewDecimalColumn();
             Telerik.WinControls.UI.GridViewComboBoxColumn gridViewComboBoxColumn2 = new Telerik.WinControls.UI.GridViewComboBoxColumn();
-            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewFormattedColumn3 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
-            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewFormattedColumn4 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
-            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewFormattedColumn5 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
+            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn4 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
+            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn5 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
+            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn6 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
             Telerik.WinControls.UI.GridViewComboBoxColumn gridViewComboBoxColumn3 = new Telerik.WinControls.UI.GridViewComboBoxColumn();
-            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewFormattedColumn6 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
-            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewFormattedColumn7 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
-            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewFormattedColumn8 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
+            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn7 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
+            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn8 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
+            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn9 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
             Telerik.WinControls.UI.TableViewDefinition tableViewDefinition1 = new Telerik.WinControls.UI.TableViewDefinition();
-            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewDecimalColumn3 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
-            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewFormattedColumn9 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
-            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewFormattedColumn10 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
+            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn10 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
+            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn11 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
+            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn12 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
             Telerik.WinControls.UI.GridViewComboBoxColumn gridViewComboBoxColumn4 = new Telerik.WinControls.UI.GridViewComboBoxColumn();
-            Telerik.WinControls.UI.GridViewDecimalColumn gridViewDecimalColumn4 = new Telerik.WinControls.UI.GridViewDecimalColumn();
+            Telerik.WinControls.UI.GridViewDecimalColumn gridViewDecimalColumn2 = new Telerik.WinControls.UI.GridViewDecimalColumn();
             Telerik.WinControls.UI.GridViewComboBoxColumn gridViewComboBoxColumn5 = new Telerik.WinControls.UI.GridViewComboBoxColumn();
-            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewFormattedColumn11 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
-            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewFormattedColumn12 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
-            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewFormattedColumn13 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
+            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn13 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
+            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn14 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
+            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn15 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
             Telerik.WinControls.UI.GridViewComboBoxColumn gridViewComboBoxColumn6 = new Telerik.WinControls.UI.GridViewComboBoxColumn();
-            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewFormattedColumn14 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
-            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewFormattedColumn15 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
-            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewFormattedColumn16 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
+            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn16 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
+            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn17 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
+            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn18 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
             Telerik.WinControls.UI.TableViewDefinition tableViewDefinition2 = new Telerik.WinControls.UI.TableViewDefinition();
             Telerik.WinControls.UI.RadListDataItem radListDataItem1 = new Telerik.WinControls.UI.RadListDataItem();
             Telerik.WinControls.UI.RadListDataItem radListDataItem2 = new Telerik.WinControls.UI.RadListDataItem();
@@ -1521,125 +1521,125 @@ namespace BelraRel
             this.gridViewMain.MasterTemplate.AutoSizeColumnsMode = Telerik.WinControls.UI.GridViewAutoSizeColumnsMode.Fill;
             this.gridViewMain.MasterTemplate.ClipboardCutMode = Telerik.WinControls.UI.GridViewClipboardCutMode.Disabled;
             this.gridViewMain.MasterTemplate.ClipboardPasteMode = Telerik.WinControls.UI.GridViewClipboardPasteMode.Disabled;
-            gridViewDecimalColumn1.AllowResize = false;
-            gridViewDecimalColumn1.DataType = typeof(int);
-            gridViewDecimalColumn1.EnableExpressionEditor = false;
-            gridViewDecimalColumn1.FieldName = "Id";
-            gridViewDecimalColumn1.HeaderText = "ID";
-            gridViewDecimalColumn1.MinWidth = 40;
-            gridViewDecimalColumn1.Name = "Id";
-            gridViewDecimalColumn1.ReadOnly = true;
-            gridViewDecimalColumn1.Width = 40;
-            gridViewFormattedColumn1.EnableExpressionEditor = false;
-            gridViewFormattedColumn1.FieldName = "PointName";
-            gridViewFormattedColumn1.HeaderText = "Nokta Adı";
-            gridViewFormattedColumn1.MinWidth = 85;
-            gridViewFormattedColumn1.Name = "PointName";
-            gridViewFormattedColumn1.Width = 85;
-            gridViewFormattedColumn2.EnableExpressionEditor = false;
-            gridViewFormattedColumn2.FieldName = "PointGeo";
-            gridViewFormattedColumn2.HeaderText = "Nokta Koordinatı";
-            gridViewFormattedColumn2.MaxWidth = 220;
-            gridViewFormattedColumn2.MinWidth = 210;
-            gridViewFormattedColumn2.Name = "PointGeo";
-            gridViewFormattedColumn2.ReadOnly = true;
-            gridViewFormattedColumn2.Width = 210;
+            gridViewTextBoxColumn1.AllowResize = false;
+            gridViewTextBoxColumn1.DataType = typeof(int);
+            gridViewTextBoxColumn1.EnableExpressionEditor = false;
+            gridViewTextBoxColumn1.FieldName = "Id";
+            gridViewTextBoxColumn1.HeaderText = "ID";
+            gridViewTextBoxColumn1.MinWidth = 40;
+            gridViewTextBoxColumn1.Name = "Id";
+            gridViewTextBoxColumn1.ReadOnly = true;
+            gridViewTextBoxColumn1.Width = 40;
+            gridViewTextBoxColumn2.EnableExpressionEditor = false;
+            gridViewTextBoxColumn2.FieldName = "PointName";
+            gridViewTextBoxColumn2.HeaderText = "Nokta Adı";
+            gridViewTextBoxColumn2.MinWidth = 85;
+            gridViewTextBoxColumn2.Name = "PointName";
+            gridViewTextBoxColumn2.Width = 85;
+            gridViewTextBoxColumn3.EnableExpressionEditor = false;
+            gridViewTextBoxColumn3.FieldName = "PointGeo";
+            gridViewTextBoxColumn3.HeaderText = "Nokta Koordinatı";
+            gridViewTextBoxColumn3.MaxWidth = 220;
+            gridViewTextBoxColumn3.MinWidth = 210;
+            gridViewTextBoxColumn3.Name = "PointGeo";
+            gridViewTextBoxColumn3.ReadOnly = true;
+            gridViewTextBoxColumn3.Width = 210;
             gridViewComboBoxColumn1.EnableExpressionEditor = false;
             gridViewComboBoxColumn1.FieldName = "AntennaType";
             gridViewComboBoxColumn1.HeaderText = "Anten Tipi";
             gridViewComboBoxColumn1.MinWidth = 155;
             gridViewComboBoxColumn1.Name = "AntennaType";
             gridViewComboBoxColumn1.Width = 155;
-            gridViewDecimalColumn2.DataType = typeof(double);
-            gridViewDecimalColumn2.DecimalPlaces = 4;
-            gridViewDecimalColumn2.EnableExpressionEditor = false;
-            gridViewDecimalColumn2.FieldName = "AntennaHeight";
-            gridViewDecimalColumn2.HeaderText = "Anten Yüksekliği";
-            gridViewDecimalColumn2.Maximum = new decimal(new int[] {
+            gridViewDecimalColumn1.DataType = typeof(double);
+            gridViewDecimalColumn1.DecimalPlaces = 4;
+            gridViewDecimalColumn1.EnableExpressionEditor = false;
+            gridViewDecimalColumn1.FieldName = "AntennaHeight";
+            gridViewDecimalColumn1.HeaderText = "Anten Yüksekliği";
+            gridViewDecimalColumn1.Maximum = new decimal(new int[] {
             10,
             0,
             0,
             0});
-            gridViewDecimalColumn2.Minimum = new decimal(new int[] {
+            gridViewDecimalColumn1.Minimum = new decimal(new int[] {
             0,
             0,
             0,
             0});
-            gridViewDecimalColumn2.MinWidth = 120;
-            gridViewDecimalColumn2.Name = "AntennaHeight";
-            gridViewDecimalColumn2.TextAlignment = global::System.Drawing.ContentAlignment.MiddleLeft;
-            gridViewDecimalColumn2.Width = 120;
+            gridViewDecimalColumn1.MinWidth = 120;
+            gridViewDecimalColumn1.Name = "AntennaHeight";
+            gridViewDecimalColumn1.TextAlignment = global::System.Drawing.ContentAlignment.MiddleLeft;
+            gridViewDecimalColumn1.Width = 120;
             gridViewComboBoxColumn2.EnableExpressionEditor = false;
             gridViewComboBoxColumn2.FieldName = "AntennaHeightMethod";
             gridViewComboBoxColumn2.HeaderText = "Anten Yük. Tipi";
             gridViewComboBoxColumn2.MinWidth = 110;
             gridViewComboBoxColumn2.Name = "AntennaHeightMethod";
             gridViewComboBoxColumn2.Width = 110;
-            gridViewFormattedColumn3.EnableExpressionEditor = false;
-            gridViewFormattedColumn3.FieldName = "StartTime";
-            gridViewFormattedColumn3.HeaderText = "Başlangıç Zamanı";
-            gridViewFormattedColumn3.MaxWidth = 120;
-            gridViewFormattedColumn3.MinWidth = 110;
-            gridViewFormattedColumn3.Name = "StartTime";
-            gridViewFormattedColumn3.ReadOnly = true;
-            gridViewFormattedColumn3.Width = 110;
-            gridViewFormattedColumn4.EnableExpressionEditor = false;
-            gridViewFormattedColumn4.FieldName = "StopTime";
-            gridViewFormattedColumn4.HeaderText = "Bitiş Zamanı";
-            gridViewFormattedColumn4.MaxWidth = 120;
-            gridViewFormattedColumn4.MinWidth = 110;
-            gridViewFormattedColumn4.Name = "StopTime";
-            gridViewFormattedColumn4.ReadOnly = true;
-            gridViewFormattedColumn4.Width = 110;
-            gridViewFormattedColumn5.EnableExpressionEditor = false;
-            gridViewFormattedColumn5.FieldName = "Duration";
-            gridViewFormattedColumn5.HeaderText = "Süre";
-            gridViewFormattedColumn5.MaxWidth = 85;
-            gridViewFormattedColumn5.MinWidth = 75;
-            gridViewFormattedColumn5.Name = "Duration";
-            gridViewFormattedColumn5.ReadOnly = true;
-            gridViewFormattedColumn5.Width = 75;
+            gridViewTextBoxColumn4.EnableExpressionEditor = false;
+            gridViewTextBoxColumn4.FieldName = "StartTime";
+            gridViewTextBoxColumn4.HeaderText = "Başlangıç Zamanı";
+            gridViewTextBoxColumn4.MaxWidth = 120;
+            gridViewTextBoxColumn4.MinWidth = 110;
+            gridViewTextBoxColumn4.Name = "StartTime";
+            gridViewTextBoxColumn4.ReadOnly = true;
+            gridViewTextBoxColumn4.Width = 110;
+            gridViewTextBoxColumn5.EnableExpressionEditor = false;
+            gridViewTextBoxColumn5.FieldName = "StopTime";
+            gridViewTextBoxColumn5.HeaderText = "Bitiş Zamanı";
+            gridViewTextBoxColumn5.MaxWidth = 120;
+            gridViewTextBoxColumn5.MinWidth = 110;
+            gridViewTextBoxColumn5.Name = "StopTime";
+            gridViewTextBoxColumn5.ReadOnly = true;
+            gridViewTextBoxColumn5.Width = 110;
+            gridViewTextBoxColumn6.EnableExpressionEditor = false;
+            gridViewTextBoxColumn6.FieldName = "Duration";
+            gridViewTextBoxColumn6.HeaderText = "Süre";
+            gridViewTextBoxColumn6.MaxWidth = 85;
+            gridViewTextBoxColumn6.MinWidth = 75;
+            gridViewTextBoxColumn6.Name = "Duration";
+            gridViewTextBoxColumn6.ReadOnly = true;
+            gridViewTextBoxColumn6.Width = 75;
             gridViewComboBoxColumn3.EnableExpressionEditor = false;
             gridViewComboBoxColumn3.FieldName = "Interval";
             gridViewComboBoxColumn3.HeaderText = "Kayıt Aralığı (sn)";
             gridViewComboBoxColumn3.MinWidth = 100;
             gridViewComboBoxColumn3.Name = "Interval";
             gridViewComboBoxColumn3.Width = 100;
-            gridViewFormattedColumn6.EnableExpressionEditor = false;
-            gridViewFormattedColumn6.FieldName = "GpsId";
-            gridViewFormattedColumn6.HeaderText = "Gps Id";
-            gridViewFormattedColumn6.MinWidth = 100;
-            gridViewFormattedColumn6.Name = "GpsId";
-            gridViewFormattedColumn6.ReadOnly = true;
-            gridViewFormattedColumn6.Width = 100;
-            gridViewFormattedColumn7.EnableExpressionEditor = false;
-            gridViewFormattedColumn7.FieldName = "GpsSerialNumber";
-            gridViewFormattedColumn7.HeaderText = "Gps Seri No";
-            gridViewFormattedColumn7.MinWidth = 100;
-            gridViewFormattedColumn7.Name = "GpsSerialNumber";
-            gridViewFormattedColumn7.ReadOnly = true;
-            gridViewFormattedColumn7.Width = 100;
-            gridViewFormattedColumn8.EnableExpressionEditor = false;
-            gridViewFormattedColumn8.FieldName = "TpsPath";
-            gridViewFormattedColumn8.HeaderText = "Dosya Yolu";
-            gridViewFormattedColumn8.MinWidth = 100;
-            gridViewFormattedColumn8.Name = "TpsPath";
-            gridViewFormattedColumn8.ReadOnly = true;
-            gridViewFormattedColumn8.Width = 100;
+            gridViewTextBoxColumn7.EnableExpressionEditor = false;
+            gridViewTextBoxColumn7.FieldName = "GpsId";
+            gridViewTextBoxColumn7.HeaderText = "Gps Id";
+            gridViewTextBoxColumn7.MinWidth = 100;
+            gridViewTextBoxColumn7.Name = "GpsId";
+            gridViewTextBoxColumn7.ReadOnly = true;
+            gridViewTextBoxColumn7.Width = 100;
+            gridViewTextBoxColumn8.EnableExpressionEditor = false;
+            gridViewTextBoxColumn8.FieldName = "GpsSerialNumber";
+            gridViewTextBoxColumn8.HeaderText = "Gps Seri No";
+            gridViewTextBoxColumn8.MinWidth = 100;
+            gridViewTextBoxColumn8.Name = "GpsSerialNumber";
+            gridViewTextBoxColumn8.ReadOnly = true;
+            gridViewTextBoxColumn8.Width = 100;
+            gridViewTextBoxColumn9.EnableExpressionEditor = false;
+            gridViewTextBoxColumn9.FieldName = "TpsPath";
+            gridViewTextBoxColumn9.HeaderText = "Dosya Yolu";
+            gridViewTextBoxColumn9.MinWidth = 100;
+            gridViewTextBoxColumn9.Name = "TpsPath";
+            gridViewTextBoxColumn9.ReadOnly = true;
+            gridViewTextBoxColumn9.Width = 100;
             this.gridViewMain.MasterTemplate.Columns.AddRange(new Telerik.WinControls.UI.GridViewDataColumn[] {
-            gridViewDecimalColumn1,
-            gridViewFormattedColumn1,
-            gridViewFormattedColumn2,
+            gridViewTextBoxColumn1,
+            gridViewTextBoxColumn2,
+            gridViewTextBoxColumn3,
             gridViewComboBoxColumn1,
-            gridViewDecimalColumn2,
+            gridViewDecimalColumn1,
             gridViewComboBoxColumn2,
-            gridViewFormattedColumn3,
-            gridViewFormattedColumn4,
-            gridViewFormattedColumn5,
+            gridViewTextBoxColumn4,
+            gridViewTextBoxColumn5,
+            gridViewTextBoxColumn6,
             gridViewComboBoxColumn3,
-            gridViewFormattedColumn6,
-            gridViewFormattedColumn7,
-            gridViewFormattedColumn8});
+            gridViewTextBoxColumn7,
+            gridViewTextBoxColumn8,
+            gridViewTextBoxColumn9});
             this.gridViewMain.MasterTemplate.EnableAlternatingRowColor = true;
             this.gridViewMain.MasterTemplate.MultiSelect = true;
             this.gridViewMain.MasterTemplate.SelectionMode = Telerik.WinControls.UI.GridViewSelectionMode.CellSelect;
@@ -1796,125 +1796,125 @@ namespace BelraRel
             this.gridViewMerge.MasterTemplate.AutoSizeColumnsMode = Telerik.WinControls.UI.GridViewAutoSizeColumnsMode.Fill;
             this.gridViewMerge.MasterTemplate.ClipboardCutMode = Telerik.WinControls.UI.GridViewClipboardCutMode.Disabled;
             this.gridViewMerge.MasterTemplate.ClipboardPasteMode = Telerik.WinControls.UI.GridViewClipboardPasteMode.Disabled;
-            gridViewDecimalColumn3.AllowResize = false;
-            gridViewDecimalColumn3.DataType = typeof(int);
-            gridViewDecimalColumn3.EnableExpressionEditor = false;
-            gridViewDecimalColumn3.FieldName = "Id";
-            gridViewDecimalColumn3.HeaderText = "ID";
-            gridViewDecimalColumn3.MinWidth = 40;
-            gridViewDecimalColumn3.Name = "Id";
-            gridViewDecimalColumn3.ReadOnly = true;
-            gridViewDecimalColumn3.Width = 40;
-            gridViewFormattedColumn9.EnableExpressionEditor = false;
-            gridViewFormattedColumn9.FieldName = "PointName";
-            gridViewFormattedColumn9.HeaderText = "Nokta Adı";
-            gridViewFormattedColumn9.MinWidth = 85;
-            gridViewFormattedColumn9.Name = "PointName";
-            gridViewFormattedColumn9.Width = 85;
-            gridViewFormattedColumn10.EnableExpressionEditor = false;
-            gridViewFormattedColumn10.FieldName = "PointGeo";
-            gridViewFormattedColumn10.HeaderText = "Nokta Koordinatı";
-            gridViewFormattedColumn10.MaxWidth = 220;
-            gridViewFormattedColumn10.MinWidth = 210;
-            gridViewFormattedColumn10.Name = "PointGeo";
-            gridViewFormattedColumn10.ReadOnly = true;
-            gridViewFormattedColumn10.Width = 210;
+            gridViewTextBoxColumn10.AllowResize = false;
+            gridViewTextBoxColumn10.DataType = typeof(int);
+            gridViewTextBoxColumn10.EnableExpressionEditor = false;
+            gridViewTextBoxColumn10.FieldName = "Id";
+            gridViewTextBoxColumn10.HeaderText = "ID";
+            gridViewTextBoxColumn10.MinWidth = 40;
+            gridViewTextBoxColumn10.Name = "Id";
+            gridViewTextBoxColumn10.ReadOnly = true;
+            gridViewTextBoxColumn10.Width = 40;
+            gridViewTextBoxColumn11.EnableExpressionEditor = false;
+            gridViewTextBoxColumn11.FieldName = "PointName";
+            gridViewTextBoxColumn11.HeaderText = "Nokta Adı";
+            gridViewTextBoxColumn11.MinWidth = 85;
+            gridViewTextBoxColumn11.Name = "PointName";
+            gridViewTextBoxColumn11.Width = 85;
+            gridViewTextBoxColumn12.EnableExpressionEditor = false;
+            gridViewTextBoxColumn12.FieldName = "PointGeo";
+            gridViewTextBoxColumn12.HeaderText = "Nokta Koordinatı";
+            gridViewTextBoxColumn12.MaxWidth = 220;
+            gridViewTextBoxColumn12.MinWidth = 210;
+            gridViewTextBoxColumn12.Name = "PointGeo";
+            gridViewTextBoxColumn12.ReadOnly = true;
+            gridViewTextBoxColumn12.Width = 210;
             gridViewComboBoxColumn4.EnableExpressionEditor = false;
             gridViewComboBoxColumn4.FieldName = "AntennaType";
             gridViewComboBoxColumn4.HeaderText = "Anten Tipi";
             gridViewComboBoxColumn4.MinWidth = 155;
             gridViewComboBoxColumn4.Name = "AntennaType";
             gridViewComboBoxColumn4.Width = 155;
-            gridViewDecimalColumn4.DataType = typeof(double);
-            gridViewDecimalColumn4.DecimalPlaces = 4;
-            gridViewDecimalColumn4.EnableExpressionEditor = false;
-            gridViewDecimalColumn4.FieldName = "AntennaHeight";
-            gridViewDecimalColumn4.HeaderText = "Anten Yüksekliği";
-            gridViewDecimalColumn4.Maximum = new decimal(new int[] {
+            gridViewDecimalColumn2.DataType = typeof(double);
+            gridViewDecimalColumn2.DecimalPlaces = 4;
+            gridViewDecimalColumn2.EnableExpressionEditor = false;
+            gridViewDecimalColumn2.FieldName = "AntennaHeight";
+            gridViewDecimalColumn2.HeaderText = "Anten Yüksekliği";
+            gridViewDecimalColumn2.Maximum = new decimal(new int[] {
             10,
             0,
             0,
             0});
-            gridViewDecimalColumn4.Minimum = new decimal(new int[] {
+            gridViewDecimalColumn2.Minimum = new decimal(new int[] {
             0,
             0,
             0,
             0});
-            gridViewDecimalColumn4.MinWidth = 120;
-            gridViewDecimalColumn4.Name = "AntennaHeight";
-            gridViewDecimalColumn4.TextAlignment = global::System.Drawing.ContentAlignment.MiddleLeft;
-            gridViewDecimalColumn4.Width = 120;
+            gridViewDecimalColumn2.MinWidth = 120;
+            gridViewDecimalColumn2.Name = "AntennaHeight";
+            gridViewDecimalColumn2.TextAlignment = global::System.Drawing.ContentAlignment.MiddleLeft;
+            gridViewDecimalColumn2.Width = 120;
             gridViewComboBoxColumn5.EnableExpressionEditor = false;
             gridViewComboBoxColumn5.FieldName = "AntennaHeightMethod";
             gridViewComboBoxColumn5.HeaderText = "Anten Yük. Tipi";
             gridViewComboBoxColumn5.MinWidth = 110;
             gridViewComboBoxColumn5.Name = "AntennaHeightMethod";
             gridViewComboBoxColumn5.Width = 110;
-            gridViewFormattedColumn11.EnableExpressionEditor = false;
-            gridViewFormattedColumn11.FieldName = "StartTime";
-            gridViewFormattedColumn11.HeaderText = "Başlangıç Zamanı";
-            gridViewFormattedColumn11.MaxWidth = 120;
-            gridViewFormattedColumn11.MinWidth = 110;
-            gridViewFormattedColumn11.Name = "StartTime";
-            gridViewFormattedColumn11.ReadOnly = true;
-            gridViewFormattedColumn11.Width = 110;
-            gridViewFormattedColumn12.EnableExpressionEditor = false;
-            gridViewFormattedColumn12.FieldName = "StopTime";
-            gridViewFormattedColumn12.HeaderText = "Bitiş Zamanı";
-            gridViewFormattedColumn12.MaxWidth = 120;
-            gridViewFormattedColumn12.MinWidth = 110;
-            gridViewFormattedColumn12.Name = "StopTime";
-            gridViewFormattedColumn12.ReadOnly = true;
-            gridViewFormattedColumn12.Width = 110;
-            gridViewFormattedColumn13.EnableExpressionEditor = false;
-            gridViewFormattedColumn13.FieldName = "Duration";
-            gridViewFormattedColumn13.HeaderText = "Süre";
-            gridViewFormattedColumn13.MaxWidth = 85;
-            gridViewFormattedColumn13.MinWidth = 75;
-            gridViewFormattedColumn13.Name = "Duration";
-            gridViewFormattedColumn13.ReadOnly = true;
-            gridViewFormattedColumn13.Width = 75;
+            gridViewTextBoxColumn13.EnableExpressionEditor = false;
+            gridViewTextBoxColumn13.FieldName = "StartTime";
+            gridViewTextBoxColumn13.HeaderText = "Başlangıç Zamanı";
+            gridViewTextBoxColumn13.MaxWidth = 120;
+            gridViewTextBoxColumn13.MinWidth = 110;
+            gridViewTextBoxColumn13.Name = "StartTime";
+            gridViewTextBoxColumn13.ReadOnly = true;
+            gridViewTextBoxColumn13.Width = 110;
+            gridViewTextBoxColumn14.EnableExpressionEditor = false;
+            gridViewTextBoxColumn14.FieldName = "StopTime";
+            gridViewTextBoxColumn14.HeaderText = "Bitiş Zamanı";
+            gridViewTextBoxColumn14.MaxWidth = 120;
+            gridViewTextBoxColumn14.MinWidth = 110;
+            gridViewTextBoxColumn14.Name = "StopTime";
+            gridViewTextBoxColumn14.ReadOnly = true;
+            gridViewTextBoxColumn14.Width = 110;
+            gridViewTextBoxColumn15.EnableExpressionEditor = false;
+            gridViewTextBoxColumn15.FieldName = "Duration";
+            gridViewTextBoxColumn15.HeaderText = "Süre";
+            gridViewTextBoxColumn15.MaxWidth = 85;
+            gridViewTextBoxColumn15.MinWidth = 75;
+            gridViewTextBoxColumn15.Name = "Duration";
+            gridViewTextBoxColumn15.ReadOnly = true;
+            gridViewTextBoxColumn15.Width = 75;
             gridViewComboBoxColumn6.EnableExpressionEditor = false;
             gridViewComboBoxColumn6.FieldName = "Interval";
             gridViewComboBoxColumn6.HeaderText = "Kayıt Aralığı (sn)";
             gridViewComboBoxColumn6.MinWidth = 100;
             gridViewComboBoxColumn6.Name = "Interval";
             gridViewComboBoxColumn6.Width = 100;
-            gridViewFormattedColumn14.EnableExpressionEditor = false;
-            gridViewFormattedColumn14.FieldName = "GpsId";
-            gridViewFormattedColumn14.HeaderText = "Gps Id";
-            gridViewFormattedColumn14.MinWidth = 100;
-            gridViewFormattedColumn14.Name = "GpsId";
-            gridViewFormattedColumn14.ReadOnly = true;
-            gridViewFormattedColumn14.Width = 100;
-            gridViewFormattedColumn15.EnableExpressionEditor = false;
-            gridViewFormattedColumn15.FieldName = "GpsSerialNumber";
-            gridViewFormattedColumn15.HeaderText = "Gps Seri No";
-            gridViewFormattedColumn15.MinWidth = 100;
-            gridViewFormattedColumn15.Name = "GpsSerialNumber";
-            gridViewFormattedColumn15.ReadOnly = true;
-            gridViewFormattedColumn15.Width = 100;
-            gridViewFormattedColumn16.EnableExpressionEditor = false;
-            gridViewFormattedColumn16.FieldName = "TpsPath";
-            gridViewFormattedColumn16.HeaderText = "Dosya Yolu";
-            gridViewFormattedColumn16.MinWidth = 100;
-            gridViewFormattedColumn16.Name = "TpsPath";
-            gridViewFormattedColumn16.ReadOnly = true;
-            gridViewFormattedColumn16.Width = 100;
+            gridViewTextBoxColumn16.EnableExpressionEditor = false;
+            gridViewTextBoxColumn16.FieldName = "GpsId";
+            gridViewTextBoxColumn16.HeaderText = "Gps Id";
+            gridViewTextBoxColumn16.MinWidth = 100;
+            gridViewTextBoxColumn16.Name = "GpsId";
+            gridViewTextBoxColumn16.ReadOnly = true;
+            gridViewTextBoxColumn16.Width = 100;
+            gridViewTextBoxColumn17.EnableExpressionEditor = false;
+            gridViewTextBoxColumn17.FieldName = "GpsSerialNumber";
+            gridViewTextBoxColumn17.HeaderText = "Gps Seri No";
+            gridViewTextBoxColumn17.MinWidth = 100;
+            gridViewTextBoxColumn17.Name = "GpsSerialNumber";
+            gridViewTextBoxColumn17.ReadOnly = true;
+            gridViewTextBoxColumn17.Width = 100;
+            gridViewTextBoxColumn18.EnableExpressionEditor = false;
+            gridViewTextBoxColumn18.FieldName = "TpsPath";
+            gridViewTextBoxColumn18.HeaderText = "Dosya Yolu";
+            gridViewTextBoxColumn18.MinWidth = 100;
+            gridViewTextBoxColumn18.Name = "TpsPath";
+            gridViewTextBoxColumn18.ReadOnly = true;
+            gridViewTextBoxColumn18.Width = 100;
             this.gridViewMerge.MasterTemplate.Columns.AddRange(new Telerik.WinControls.UI.GridViewDataColumn[] {
-            gridViewDecimalColumn3,
-            gridViewFormattedColumn9,
-            gridViewFormattedColumn10,
+            gridViewTextBoxColumn10,
+            gridViewTextBoxColumn11,
+            gridViewTextBoxColumn12,
             gridViewComboBoxColumn4,
-            gridViewDecimalColumn4,
+            gridViewDecimalColumn2,
             gridViewComboBoxColumn5,
-            gridViewFormattedColumn11,
-            gridViewFormattedColumn12,
-            gridViewFormattedColumn13,
+            gridViewTextBoxColumn13,
+            gridViewTextBoxColumn14,
+            gridViewTextBoxColumn15,
             gridViewComboBoxColumn6,
-            gridViewFormattedColumn14,
-            gridViewFormattedColumn15,
-            gridViewFormattedColumn16});
+            gridViewTextBoxColumn16,
+            gridViewTextBoxColumn17,
+            gridViewTextBoxColumn18});
             this.gridViewMerge.MasterTemplate.EnableAlternatingRowColor = true;
             this.gridViewMerge.MasterTemplate.MultiSelect = true;
             this.gridViewMerge.MasterTemplate.SelectionMode = Telerik.WinControls.UI.GridViewSelectionMode.CellSelect;

@@ -119,9 +119,9 @@ namespace BelraRel
             return _mergeFiles;
         }
 
-        public void SetMergeFiles(List<ListenerResolver> info)
+        public void SetMergeFiles(List<ListenerResolver> value)
         {
-            _mergeFiles = info;
+            _mergeFiles = value;
         }
 
         public Test()
@@ -297,8 +297,7 @@ namespace BelraRel
 
         private void AboutClick(object sender, EventArgs e)
         {
-            var about = Proc.GetInstance();
-            about.ShowDialog();
+            Proc.GetInstance().ShowDialog();
         }
 
         private void ExitClick(object sender, EventArgs e)
@@ -334,11 +333,11 @@ namespace BelraRel
 
             if (fbd.ShowDialog() == CommonFileDialogResult.Ok)
             {
-                var dir = Directory.GetFiles(fbd.FileName, "*.tps", SearchOption.AllDirectories);
+                var files = Directory.GetFiles(fbd.FileName, "*.tps", SearchOption.AllDirectories);
 
-                if (dir.Length > 0)
+                if (files.Length > 0)
                 {
-                    await ImportFilesAsync(dir);
+                    await ImportFilesAsync(files);
                 }
             }
         }
@@ -589,7 +588,7 @@ namespace BelraRel
         /// </summary>
         private async Task<ListenerResolver> ReadTpsFileAsync(string path)
         {
-            var print = await Policy.RunAsync(new ProcessStartInfo
+            var result = await Policy.RunAsync(new ProcessStartInfo
             {
                 FileName = Expression.ConverterPath,
                 CreateNoWindow = true,
@@ -599,23 +598,23 @@ namespace BelraRel
             });
 
 
-            var selected = new ListenerResolver();
-            selected.Id = -1;
+            var tpsFile = new ListenerResolver();
+            tpsFile.Id = -1;
             // Defaults are set before parsing. With no SITE line, the point name stays the file
             // name, and the height method stays the default.
-            selected.PointName = Path.GetFileNameWithoutExtension(path);
-            selected.TpsPath = Path.GetFullPath(path);
-            selected.AntennaHeightMethod = Expression.VerticalHeight;
-            selected.SetOriginalPointName(selected.PointName);
-            selected.SetOriginalAntennaHeightMethod(selected.AntennaHeightMethod);
+            tpsFile.PointName = Path.GetFileNameWithoutExtension(path);
+            tpsFile.TpsPath = Path.GetFullPath(path);
+            tpsFile.AntennaHeightMethod = Expression.VerticalHeight;
+            tpsFile.SetOriginalPointName(tpsFile.PointName);
+            tpsFile.SetOriginalAntennaHeightMethod(tpsFile.AntennaHeightMethod);
             var i = 0;
-            foreach (var item in print.GetStandardOutput())
+            foreach (var item in result.GetStandardOutput())
             {
                 if (item.StartsWith("SITE: "))
                 {
                     var site = item.Replace("SITE: ", string.Empty);
-                    selected.SetOriginalPointName(site);
-                    selected.PointName = site;
+                    tpsFile.SetOriginalPointName(site);
+                    tpsFile.PointName = site;
                 }
                 else if (item.StartsWith("ANTENNA: "))
                 {
@@ -625,57 +624,55 @@ namespace BelraRel
                         // Only the first recognised antenna line is used. Antenna names not in the
                         // spec list are ignored, so AntennaType may stay null and later block
                         // conversion.
-                        if (selected.AntennaType == null)
+                        if (tpsFile.AntennaType == null)
                         {
                             // A value from GetOriginalAntennaType takes precedence over the spec's name; the
                             // spec name is stored through SetOriginalAntennaType only when GetOriginalAntennaType
                             // returns null.
-                            var antennaType = selected.GetOriginalAntennaType();
+                            var antennaType = tpsFile.GetOriginalAntennaType();
                             if (antennaType == null)
                             {
                                 antennaType = spec.FullName;
-                                selected.SetOriginalAntennaType(antennaType);
+                                tpsFile.SetOriginalAntennaType(antennaType);
                             }
 
-                            selected.AntennaType = antennaType;
+                            tpsFile.AntennaType = antennaType;
                         }
                     }
                 }
                 else if (item.StartsWith("GEO: "))
                 {
-                    if (selected.PointGeo == null)
+                    if (tpsFile.PointGeo == null)
                     {
-                        selected.PointGeo = item.Replace("GEO: ", string.Empty);
+                        tpsFile.PointGeo = item.Replace("GEO: ", string.Empty);
                     }
                 }
                 else if (item.StartsWith("FIRST EPOCH: "))
                 {
-                    if (!selected.StartTime.HasValue)
+                    if (!tpsFile.StartTime.HasValue)
                     {
                         // DateTime.Parse uses the current culture, so the preview's date format
                         // must be parseable in the user's locale or the import throws.
-                        var value = DateTime.Parse(item.Replace("FIRST EPOCH: ", string.Empty));
-                        selected.StartTime = value;
+                        tpsFile.StartTime = DateTime.Parse(item.Replace("FIRST EPOCH: ", string.Empty));
                     }
                 }
                 else if (item.StartsWith("LAST EPOCH: "))
                 {
-                    if (!selected.StopTime.HasValue)
+                    if (!tpsFile.StopTime.HasValue)
                     {
-                        var value = DateTime.Parse(item.Replace("LAST EPOCH: ", string.Empty));
-                        selected.StopTime = value;
+                        tpsFile.StopTime = DateTime.Parse(item.Replace("LAST EPOCH: ", string.Empty));
                     }
                 }
                 else if (item.StartsWith("INTERVAL: "))
                 {
-                    if (selected.Interval == null)
+                    if (tpsFile.Interval == null)
                     {
                         // The interval is truncated to whole seconds. For example, "0.5" becomes
                         // "0" and "30.0" becomes "30". Only the grid's 1/5/10/15/30/60 list can
                         // later be chosen in the editor.
                         var interval = ((int)Convert.ToDouble(item.Replace("INTERVAL: ", string.Empty))).ToString();
-                        selected.SetOriginalInterval(interval);
-                        selected.Interval = interval;
+                        tpsFile.SetOriginalInterval(interval);
+                        tpsFile.Interval = interval;
                     }
                 }
             }
@@ -697,13 +694,13 @@ namespace BelraRel
                     if (match.Success)
                     {
                         var antennaHeight = Convert.ToDouble(match.Groups[1].Value);
-                        selected.SetOriginalAntennaHeight(antennaHeight);
-                        selected.AntennaHeight = antennaHeight;
+                        tpsFile.SetOriginalAntennaHeight(antennaHeight);
+                        tpsFile.AntennaHeight = antennaHeight;
                         // "ANTENNA_IS_NOT_SLANT" does not contain the substring "ANTENNA_IS_SLANT"
                         // ("IS_NOT_SLANT" vs "IS_SLANT"), so this test tells the two apart.
                         var antennaHeightMethod = line.Contains("ANTENNA_IS_SLANT") ? Expression.SlantHeight : Expression.VerticalHeight;
-                        selected.SetOriginalAntennaHeightMethod(antennaHeightMethod);
-                        selected.AntennaHeightMethod = antennaHeightMethod;
+                        tpsFile.SetOriginalAntennaHeightMethod(antennaHeightMethod);
+                        tpsFile.AntennaHeightMethod = antennaHeightMethod;
                     }
                 }
                 else if (line.Contains("rcv/id"))
@@ -712,7 +709,7 @@ namespace BelraRel
 
                     if (match.Success)
                     {
-                        selected.GpsId = match.Groups[1].Value;
+                        tpsFile.GpsId = match.Groups[1].Value;
                     }
                 }
                 else if (line.Contains("rcv/sn"))
@@ -721,12 +718,12 @@ namespace BelraRel
 
                     if (match.Success)
                     {
-                        selected.GpsSerialNumber = match.Groups[1].Value;
+                        tpsFile.GpsSerialNumber = match.Groups[1].Value;
                     }
                 }
             }
 
-            return selected;
+            return tpsFile;
         }
 
         private void AddFile(ListenerResolver file)
@@ -870,7 +867,7 @@ namespace BelraRel
             if (isMerge)
                 stringBuilder.Append("--merge");
 
-            var print = await Policy.RunAsync(new ProcessStartInfo
+            var result = await Policy.RunAsync(new ProcessStartInfo
             {
                 FileName = Expression.ConverterPath,
                 CreateNoWindow = true,
@@ -879,7 +876,7 @@ namespace BelraRel
                 Arguments = stringBuilder.ToString()
             });
 
-            var outputLines = print.GetStandardError();
+            var outputLines = result.GetStandardError();
             var outputFilePath = GetOutputFilePath(outputLines.ToList(), outputPath);
             CorrectAntennaHeight(firstRow, outputFilePath);
         }
@@ -896,7 +893,7 @@ namespace BelraRel
             return "\"" + escaped + "\"";
         }
 
-        private void CorrectAntennaHeight(ListenerResolver value, string outputFilePath)
+        private void CorrectAntennaHeight(ListenerResolver file, string outputFilePath)
         {
             // GetOutputFilePath returns an empty string when no "obs: " line was found, and
             // File.Exists is false for that, so the method stops here.
@@ -905,13 +902,13 @@ namespace BelraRel
 
             // Antenna specs are matched by exact FullName. With no match the output file is left
             // as the converter produced it, with no height correction.
-            var spec = GetAntennaTypes().FirstOrDefault(x => x.FullName == value.AntennaType);
+            var spec = GetAntennaTypes().FirstOrDefault(x => x.FullName == file.AntennaType);
             if (spec != null)
             {
-                var antennaHeight = value.AntennaHeight;
+                var antennaHeight = file.AntennaHeight;
                 // Only the slant method is converted; every other method writes AntennaHeight
                 // unchanged into the header.
-                if (value.AntennaHeightMethod == Expression.SlantHeight)
+                if (file.AntennaHeightMethod == Expression.SlantHeight)
                 {
                     var ott = spec.GetThirdOffset();
                     var apc = spec.GetFirstOffset();
