@@ -311,29 +311,29 @@ namespace BelraRel
 
         private async void ImportFileClick(object sender, EventArgs e)
         {
-            using var opf = new OpenFileDialog();
-            opf.Filter = "Tps dosyası (*.tps)|*.tps|Tüm dosyalar (*.*)|*.*";
-            opf.CheckFileExists = true;
-            opf.Multiselect = true;
-            opf.RestoreDirectory = true;
-            if ((opf.ShowDialog() == DialogResult.OK) && (opf.FileNames.Length > 0))
+            using var dialog = new OpenFileDialog();
+            dialog.Filter = "Tps dosyası (*.tps)|*.tps|Tüm dosyalar (*.*)|*.*";
+            dialog.CheckFileExists = true;
+            dialog.Multiselect = true;
+            dialog.RestoreDirectory = true;
+            if ((dialog.ShowDialog() == DialogResult.OK) && (dialog.FileNames.Length > 0))
             {
-                await ImportFilesAsync(opf.FileNames);
+                await ImportFilesAsync(dialog.FileNames);
             }
         }
 
         private async void ImportFromFolderClick(object sender, EventArgs e)
         {
-            using var fbd = new CommonOpenFileDialog
+            using var dialog = new CommonOpenFileDialog
             {
                 IsFolderPicker = true,
                 Multiselect = false
             };
-            fbd.RestoreDirectory = true;
+            dialog.RestoreDirectory = true;
 
-            if (fbd.ShowDialog() == CommonFileDialogResult.Ok)
+            if (dialog.ShowDialog() == CommonFileDialogResult.Ok)
             {
-                var files = Directory.GetFiles(fbd.FileName, "*.tps", SearchOption.AllDirectories);
+                var files = Directory.GetFiles(dialog.FileName, "*.tps", SearchOption.AllDirectories);
 
                 if (files.Length > 0)
                 {
@@ -678,9 +678,9 @@ namespace BelraRel
             }
 
 
-            using var sw = File.OpenText(path);
+            using var reader = File.OpenText(path);
             string line;
-            while ((line = await sw.ReadLineAsync()) != null)
+            while ((line = await reader.ReadLineAsync()) != null)
             {
                 i++;
                 // Only the first 50 lines are scanned. The height and receiver tags are expected
@@ -804,14 +804,14 @@ namespace BelraRel
         /// </summary>
         private async Task RunWithOutputFolderAsync(Func<string, Task> method)
         {
-            using var fbd = new CommonOpenFileDialog
+            using var dialog = new CommonOpenFileDialog
             {
                 IsFolderPicker = true,
                 Multiselect = false
             };
-            fbd.RestoreDirectory = true;
+            dialog.RestoreDirectory = true;
 
-            if (fbd.ShowDialog() == CommonFileDialogResult.Ok)
+            if (dialog.ShowDialog() == CommonFileDialogResult.Ok)
             {
                 try
                 {
@@ -820,9 +820,9 @@ namespace BelraRel
                     ProgressBarLoading.Visibility = ElementVisibility.Visible;
                     CommandBarSeparator1.Visibility = ElementVisibility.Visible;
 
-                    await method(fbd.FileName);
+                    await method(dialog.FileName);
                     // Opens the chosen output folder only after the run returns without throwing.
-                    Server.ShowInExplorer(fbd.FileName, true);
+                    Server.ShowInExplorer(dialog.FileName, true);
                 }
                 finally
                 {
@@ -1042,15 +1042,15 @@ namespace BelraRel
         private void InitializeGrid(RadGridView grid)
         {
             grid.AutoGenerateColumns = false;
-            var cln = (GridViewComboBoxColumn)grid.Columns["AntennaType"];
-            cln.DataSource = GetAntennaTypes();
-            cln.ValueMember = "FullName";
-            cln.DisplayMember = "DisplayName";
-            var cln2 = (GridViewComboBoxColumn)grid.Columns["AntennaHeightMethod"];
-            cln2.DataSource = new[] { Expression.VerticalHeight, Expression.SlantHeight };
+            var antennaTypeColumn = (GridViewComboBoxColumn)grid.Columns["AntennaType"];
+            antennaTypeColumn.DataSource = GetAntennaTypes();
+            antennaTypeColumn.ValueMember = "FullName";
+            antennaTypeColumn.DisplayMember = "DisplayName";
+            var heightMethodColumn = (GridViewComboBoxColumn)grid.Columns["AntennaHeightMethod"];
+            heightMethodColumn.DataSource = new[] { Expression.VerticalHeight, Expression.SlantHeight };
 
-            var cln3 = (GridViewComboBoxColumn)grid.Columns["Interval"];
-            cln3.DataSource = new[] { "1", "5", "10", "15", "30", "60" };
+            var intervalColumn = (GridViewComboBoxColumn)grid.Columns["Interval"];
+            intervalColumn.DataSource = new[] { "1", "5", "10", "15", "30", "60" };
         }
 
         private void InitializeMap()
